@@ -1,0 +1,13 @@
+namespace MiriZa
+{
+    public class DB_MIS56 : DB_SQL2 
+    {
+        public DB_MIS56()
+            : base()
+        {
+            setClass("WS_WRS1", "DB_MIS0", "MIS56");
+        }
+
+    }
+
+}

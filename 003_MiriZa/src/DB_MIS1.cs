@@ -1,0 +1,10 @@
+namespace MiriZa
+{
+    public class DB_MIS1 : DB_SQL
+    {
+        public DB_MIS1()
+        {
+            setClass("WS_WRS1", "DB_MIS1");
+        }
+    }
+}
