@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using wr_My2Helper;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
 

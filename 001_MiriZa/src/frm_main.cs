@@ -172,7 +172,7 @@ namespace MiriZa
             }
             // Depreciation runs are gated like registration, but the depreciation report entries
             // below open without any id check.
-            frm_Asset frm = new frm_Asset();
+            Frm_Asset frm = new Frm_Asset();
             frm.ShowDialog(this);
             frm.Dispose();
 

@@ -7,8 +7,6 @@ using System.Drawing.Printing;
 using wr_Lib1.ThaiFunction;
 
 using System.Data.SqlClient;
-using wr_Resource;
-using wr_SystemAdmin;
 using Naga_OfficeLib1;
 
 namespace MiriZa

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using gtLibs;
-using MyLib;
 using System.Data;
 
 namespace MiriZa
