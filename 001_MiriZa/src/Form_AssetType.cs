@@ -6,6 +6,7 @@ namespace MiriZa
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
+    using wr_Library1;
 
     public class Form_AssetType : Form
     {

@@ -9,6 +9,8 @@ using wr_Lib1;
 
 using Naga_OfficeLib1;
 using Naga_OfficeLib1.msOffice;
+using ThaiFunction = wr_Lib1.ThaiFunction;
+using msOffice = Naga_OfficeLib1.msOffice;
 
 
 namespace MiriZa

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Naga_OfficeLib1;
 using wr_Lib1;
 using System.IO; 
+using ThaiFunction = wr_Lib1.ThaiFunction;
+using msOffice = Naga_OfficeLib1.msOffice;
 
 namespace MiriZa
 {

@@ -88,7 +88,7 @@ namespace MiriZa
                     nSum += nTotal;
                     xl.CellsArray("A" + nRow.ToString() + ":K" + nRow.ToString(), new object[] {
                         (i + 1).ToString(),
-                        new ThaiDate().CovertSDate2TDate(dr["Regist_Date"].ToString().Trim()),
+                        dr["Regist_Date"].ToString().Trim().Length == 10 ? new ThaiDate().CovertSDate2TDate(dr["Regist_Date"].ToString().Trim()) : dr["Regist_Date"].ToString().Trim(),
                         dr["Asset_Id"].ToString().Trim(),
                         dr["Asset_Name"].ToString().Trim() + " (" + dr["Asset_Detail"].ToString().Trim() + ")",
                         dr["ASType_Name"].ToString().Trim(),

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using wr_Lib1;
 using wr_Lib1.ThaiFunction;
+using wr_Library1;
 
 namespace MiriZa
 {

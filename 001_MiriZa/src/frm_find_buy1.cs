@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
+using wr_Library1;
 
 namespace MiriZa
 {

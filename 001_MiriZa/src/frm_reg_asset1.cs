@@ -9,6 +9,7 @@ using wr_Lib1;
 using wr_Lib1.msOffice;
 using System.IO;
 using Naga_OfficeLib1;
+using wr_Library1;
 
 namespace MiriZa
 {

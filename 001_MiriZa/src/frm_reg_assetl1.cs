@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using wr_Lib1.ThaiFunction;
+using wr_Library1;
 
 
 namespace MiriZa

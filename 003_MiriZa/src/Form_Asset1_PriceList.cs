@@ -184,7 +184,7 @@ namespace MiriZa
         private void Save()
         {
             DB_MIS1 db                              = new DB_MIS1();
-            wr_Library1.wr_GenSQLStatement sql      = new wr_GenSQLStatement();
+            wr_GenSQLStatement sql      = new wr_GenSQLStatement();
             
             if (nSet == 0)
             {

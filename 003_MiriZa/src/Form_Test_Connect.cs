@@ -31,7 +31,7 @@ namespace MiriZa
         private void button1_Click(object sender, EventArgs e)
         {
             DB_MIS1 xdb = new DB_MIS1();
-            wr_Library1.wr_GenSQLStatement XsqlG = new wr_Library1.wr_GenSQLStatement();
+            wr_GenSQLStatement XsqlG = new wr_GenSQLStatement();
             XsqlG.AddStatement(richTextBox1.Text.Trim());
             MessageBox.Show(richTextBox1.Text.Trim());
             if (xdb.SQLExecuteRun(XsqlG.Serialization()) > 0)

@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using wr_Lib1;
+using ThaiFunction = wr_Lib1.ThaiFunction;
 
 namespace MiriZa
 {

@@ -185,7 +185,7 @@ namespace MiriZa
                         if ( MessageBox.Show(this, "คุณแน่ใจแล้วหรือที่จะลบข้อมูลนี้", "แจ้งเตือน", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             DB_MIS1 oDB = new DB_MIS1();
-                            wr_Library1.wr_GenSQLStatement oSta = new wr_Library1.wr_GenSQLStatement();
+                            wr_GenSQLStatement oSta = new wr_GenSQLStatement();
                             // Column 7 holds Maint_Date as dd/MM/yyyy. ChkDate turns it back into
                             // yyyy-MM-dd for the match. Every repair row of this asset with that
                             // date is deleted.

@@ -3,6 +3,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using wr_Lib1;
+using ThaiFunction = wr_Lib1.ThaiFunction;
+using wr_Library1;
 
 namespace MiriZa
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using wr_Library1;
 using wr_Lib1;
 using Naga_OfficeLib1;
+using ThaiFunction = wr_Lib1.ThaiFunction;
 
 namespace MiriZa
 {

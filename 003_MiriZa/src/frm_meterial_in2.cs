@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using wr_Lib1;
+using ThaiFunction = wr_Lib1.ThaiFunction;
+using wr_Library1;
 
 namespace MiriZa
 {
@@ -375,9 +377,10 @@ namespace MiriZa
 
                 if (dataGridView1.SelectedCells[0].ColumnIndex == 8)
                 {
-                    frm_Find_Supplier FRM_QRY_AUNS10 = new frm_Find_Supplier();
+                    frm_find_supp FRM_QRY_AUNS10 = new frm_find_supp();
+                    FRM_QRY_AUNS10.find_supp("");
                     FRM_QRY_AUNS10.ShowDialog(this);
-                    ArrayList L = FRM_QRY_AUNS10.getDatas();
+                    ArrayList L = new ArrayList(FRM_QRY_AUNS10.getChk() ? FRM_QRY_AUNS10.getValue() : new string[0]);
                     if (L.Count > 0)
                     {
                         dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[dataGridView1.SelectedCells[0].ColumnIndex].Value = L[0].ToString();
@@ -841,9 +844,10 @@ namespace MiriZa
 
                 if (dataGridView1.SelectedCells[0].ColumnIndex == 8)
                 {
-                    frm_Find_Supplier FRM_QRY_AUNS10 = new frm_Find_Supplier();
+                    frm_find_supp FRM_QRY_AUNS10 = new frm_find_supp();
+                    FRM_QRY_AUNS10.find_supp("");
                     FRM_QRY_AUNS10.ShowDialog(this);
-                    ArrayList L = FRM_QRY_AUNS10.getDatas();
+                    ArrayList L = new ArrayList(FRM_QRY_AUNS10.getChk() ? FRM_QRY_AUNS10.getValue() : new string[0]);
                     if (L.Count > 0)
                     {
                         dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[dataGridView1.SelectedCells[0].ColumnIndex].Value = L[0].ToString();

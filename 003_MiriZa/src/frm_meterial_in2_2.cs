@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections;
+using wr_Library1;
 namespace MiriZa
 {
     public partial class frm_meterial_in2_2 : Form
@@ -403,9 +404,10 @@ namespace MiriZa
 
             if (dataGridView1.SelectedCells[0].ColumnIndex == 8)
             {
-                frm_Find_Supplier frm = new frm_Find_Supplier();
+                frm_find_supp frm = new frm_find_supp();
+                frm.find_supp("");
                 frm.ShowDialog(this);
-                ArrayList cc = frm.getDatas();
+                ArrayList cc = new ArrayList(frm.getChk() ? frm.getValue() : new string[0]);
                 if (cc.Count > 0)
                 {
                     dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[dataGridView1.SelectedCells[0].ColumnIndex].Value = cc[0].ToString();

@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using wr_Lib1.ThaiFunction;
+using wr_Library1;
 
 namespace MiriZa
 {

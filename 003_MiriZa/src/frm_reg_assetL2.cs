@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using wr_Library1;
 #endregion
 
 namespace MiriZa

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MiriZa.Tests
+{
+    /// <summary>Answers the modal windows a handler opens, and reads the database the program writes.</summary>
+    public static class Ui
+    {
+        /// <summary>Runs action; every window that opens meanwhile is recorded ("title|texts") and
+        /// handed to answer (message boxes, and every window when answer is null, are closed).</summary>
+        public static List<string> Run(Action action, Action<Form> answer = null)
+        {
+            var seen = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (known.Contains(f) || !f.Visible) continue;
+                    known.Add(f);
+                    seen.Add(f.Text + "|" + Texts(f));
+                    if (answer == null || f.GetType().FullName.Contains("MessageBox")) f.Close();
+                    else answer(f);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static string Texts(Control c)
+        {
+            return string.Join(" ", c.Controls.Cast<Control>().Select(x => x.Text + " " + Texts(x)));
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+    }
+
+    public static class Db
+    {
+        public static object Scalar(string sql, string db = "mis1")
+        {
+            using (var con = new NpgsqlConnection("Host=127.0.0.1;Username=postgres;Password=postgres;Database=" + db))
+            {
+                con.Open();
+                return new NpgsqlCommand(sql, con).ExecuteScalar();
+            }
+        }
+
+        public static int Exec(string sql, string db = "mis1")
+        {
+            using (var con = new NpgsqlConnection("Host=127.0.0.1;Username=postgres;Password=postgres;Database=" + db))
+            {
+                con.Open();
+                return new NpgsqlCommand(sql, con).ExecuteNonQuery();
+            }
+        }
+    }
+}
