@@ -38,5 +38,12 @@ namespace MiriZa
         {
             return cDep.Trim().TrimEnd('0');
         }
+
+        /// <summary>true for an activity of the first budget group: activity codes starting 1, 6, 7 or 8,
+        /// as 002 FormProjectJobsRep1 groups them.</summary>
+        public bool CheckBGType1(string cType)
+        {
+            return cType.Length == 1 && "1678".IndexOf(cType) >= 0;
+        }
     }
 }

@@ -5,6 +5,10 @@ namespace MiriZa
     {
         private string cValue;
 
+        public Val()
+        {
+        }
+
         public Val(string cValue)
         {
             this.cValue = cValue;
@@ -24,6 +28,31 @@ namespace MiriZa
         public string getDoubleString()
         {
             return getDouble().ToString("#,##0.00");
+        }
+
+        public string getIntString()
+        {
+            return getInt().ToString("#,##0");
+        }
+
+        public double getDouble(string cValue)
+        {
+            return new Val(cValue).getDouble();
+        }
+
+        public int getInt(string cValue)
+        {
+            return new Val(cValue).getInt();
+        }
+
+        public string getDoubleVString(string cValue)
+        {
+            return new Val(cValue).getDoubleString();
+        }
+
+        public string getIntVString(string cValue)
+        {
+            return new Val(cValue).getIntString();
         }
     }
 }

@@ -91,10 +91,4 @@ namespace TORVIVAN {
 			return l;
 		}
 	}
-
-	public class DB_MIS52: DB_SQL {
-		public DB_MIS52() {
-			setClass("WS_WRS1","DB_MIS52");
-		}
-	}
 }

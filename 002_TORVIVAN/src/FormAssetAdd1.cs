@@ -3,6 +3,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
+using MiriZa;
+using wr_Library1;
 
 namespace TORVIVAN
 {
@@ -192,7 +194,7 @@ namespace TORVIVAN
 			// End
 			// Start Department
 			rs1 = aDB.DataSetSelect("select Dep_Id,Dep_Name from mis.Department " + 
-				" where Dep_id='"+ LogonDatas.cUserDep.Replace("'","''") +"' order by Dep_Id ");
+				" where Dep_id='"+ LogonDatas.cUserDepartment.Replace("'","''") +"' order by Dep_Id ");
 			cbb_dep_id.Items.Clear();
 			if(rs1.Tables.Count>0)
 			{

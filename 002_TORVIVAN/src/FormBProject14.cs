@@ -4,6 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using MiriZa;
+using wr_Library1;
 
 namespace TORVIVAN
 {

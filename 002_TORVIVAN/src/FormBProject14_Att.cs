@@ -4,6 +4,7 @@ namespace TORVIVAN
 	using System.Drawing ; 
 	using System.ComponentModel ; 
 	using System.Windows.Forms ; 
+	using MiriZa;
 
 	/// <summary>
 	/// Summary description for FormBProject14.

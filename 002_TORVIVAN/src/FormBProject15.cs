@@ -5,6 +5,7 @@ namespace TORVIVAN
 	using System.Collections ; 
 	using System.ComponentModel ; 
 	using System.Windows.Forms ; 
+	using MiriZa;
 
 	/// <summary>
 	/// Summary description for FormBProject15.

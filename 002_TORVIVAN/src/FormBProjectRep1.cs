@@ -13,6 +13,7 @@ using Naga_Government;
 using Naga_OfficeLib1;
 using System.Globalization;
 using System.Threading;
+using MiriZa;
 
 namespace TORVIVAN
 {

@@ -7,6 +7,7 @@ using wr_Library1;
 using Word = Microsoft.Office.Interop.Word ;
 using Excel = Microsoft.Office.Interop.Excel ;
 using Naga_OfficeLib1;
+using MiriZa;
 
 namespace TORVIVAN
 {
@@ -828,7 +829,7 @@ namespace TORVIVAN
 
 		private void find_act_Click(object sender, System.EventArgs e)
 		{
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			string strData = "";
 			ArrayList aAll = new ArrayList();
 			Cursor = Cursors.WaitCursor;
@@ -1055,7 +1056,7 @@ namespace TORVIVAN
 		{
 			System.Data.DataSet ds = new System.Data.DataSet();
 			string strData="";
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -1107,7 +1108,7 @@ namespace TORVIVAN
 		{
 			System.Data.DataSet ds = new System.Data.DataSet();
 			string strData="";
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -1160,7 +1161,7 @@ namespace TORVIVAN
 		{
 			System.Data.DataSet ds = new System.Data.DataSet();
 			string strData="";
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -1322,7 +1323,7 @@ namespace TORVIVAN
 				strData = strData + "|" + listItem2.Items[i].SubItems[6].Text.Trim();
 				aList2.Add(strData);
 			}
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -1404,7 +1405,7 @@ namespace TORVIVAN
 				strData = strData + "|" + listItem2.Items[i].SubItems[6].Text.Trim();
 				aList2.Add(strData);
 			}
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -1651,7 +1652,7 @@ namespace TORVIVAN
 		private ArrayList getJobsAct()
 		{
 			ArrayList oRet ;
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			string strData="";
 			oRet = new ArrayList();
 			Cursor = Cursors.WaitCursor;
@@ -1685,7 +1686,7 @@ namespace TORVIVAN
 
 		private void bt_find_Click(object sender, System.EventArgs e)
 		{
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			string strData = "";
 			ArrayList aAll = new ArrayList();
 			Cursor = Cursors.WaitCursor;
@@ -1726,7 +1727,7 @@ namespace TORVIVAN
 
 		private void LoadDataProject(string cProj_Id)
 		{
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			string strData="" ;
 			ArrayList aa = new ArrayList();
 			ClearAllValues();
@@ -1895,7 +1896,7 @@ namespace TORVIVAN
 		{
 			System.Data.DataSet ds = new System.Data.DataSet();
 			string strData="";
-			WS_LANDANEX1.WS_LANDANEX1 myWS = new WS_LANDANEX1.WS_LANDANEX1();
+			WS_LANDANEX1 myWS = new WS_LANDANEX1();
 			Cursor = Cursors.WaitCursor;
 			tactic_id.Items.Clear();
 			try

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using wr_Library1;
+using MiriZa;
 
 namespace TORVIVAN
 {

@@ -4,6 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using MiriZa;
+using TORVIVAN.WSFGMIS1;
 
 namespace TORVIVAN
 {

@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using wr_Library1;
+using MiriZa;
 namespace TORVIVAN
 {
 	/// <summary>

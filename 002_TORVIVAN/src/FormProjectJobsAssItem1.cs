@@ -9,6 +9,7 @@ using System.IO;
 using System.Text;
 
 using TORVIVAN.WSFGMIS1;
+using MiriZa;
 
 namespace TORVIVAN
 {

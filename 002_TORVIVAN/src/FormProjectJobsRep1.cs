@@ -4,6 +4,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using MiriZa;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TORVIVAN
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using MiriZa;
 
 
 namespace TORVIVAN

@@ -5,6 +5,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using wr_Lib1;
+using MiriZa;
+using wr_Lib1.ThaiFunction;
+using Word = Microsoft.Office.Interop.Word;
 
 
 namespace TORVIVAN
