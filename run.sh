@@ -41,6 +41,6 @@ case "$1" in
       export DISPLAY=:99
     fi
     dotnet build -nologo -v q -clp:ErrorsOnly tests/tests.csproj
-    mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/tests.dll ;;
+    mono tests/bin/xunit.console.exe tests/bin/tests.dll -noappdomain ;;
   *) echo "usage: run.sh services|start|test"; exit 2 ;;
 esac

@@ -32,7 +32,7 @@ create table mis.Meterial_RunNo (Byear bpchar, RunNo1 integer default 1);
 create table mis.gf_unit (Unit_Id bpchar, Unit_Name bpchar);
 create table mis.gf_Supplier (supp_id bpchar, Supp_Name bpchar, supp_address bpchar, Tax_No bpchar);
 create table mis.gf_Paid_GItem (PGI_ID bpchar, PGI_Name bpchar);
-create table mis.Meterial (PGType_Id bpchar primary key, PGType_Name bpchar, PGI_ID bpchar);
+create table mis.Meterial (PGType_Id bpchar primary key, PGType_Name bpchar, PGI_ID bpchar); -- frm_meterial_add updates when its insert fails
 
 -- Assets (Asset1) and durable materials (Asset2)
 create table mis.Asset1 (Asset_Id bpchar, Asset_Name bpchar, Asset_Detail bpchar, Asset_Price numeric, Asset_Num numeric, Asset_Unit bpchar,

@@ -38,6 +38,9 @@ namespace MiriZa.Tests
 
         static string Texts(Control c)
         {
+            if (c.GetType().FullName.Contains("MessageBox"))
+                return string.Join(" ", c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(c)));
             return string.Join(" ", c.Controls.Cast<Control>().Select(x => x.Text + " " + Texts(x)));
         }
 

@@ -15,7 +15,6 @@ namespace TORVIVAN
 		private System.Windows.Forms.Button ok;
 		private System.Windows.Forms.Button cancel;
 		private ArrayList aRows = new ArrayList();
-		private bool lOk = false;
 
 		public FormAssetAdd1_AddSR()
 		{
@@ -105,11 +104,13 @@ namespace TORVIVAN
 		/// <summary>The lines after ตกลง; otherwise the entries given to setDatas.</summary>
 		public ArrayList getDatas()
 		{
-			if (!lOk)
-			{
-				return aRows;
-			}
-			ArrayList aDatas = new ArrayList();
+			return aRows;
+		}
+
+		private void ok_Click(object sender, System.EventArgs e)
+		{
+			grid.EndEdit();
+			aRows = new ArrayList();
 			foreach (DataGridViewRow r in grid.Rows)
 			{
 				ArrayList a = new ArrayList();
@@ -117,15 +118,8 @@ namespace TORVIVAN
 				{
 					a.Add(r.Cells[j].Value == null ? "" : r.Cells[j].Value.ToString().Trim());
 				}
-				aDatas.Add(a);
+				aRows.Add(a);
 			}
-			return aDatas;
-		}
-
-		private void ok_Click(object sender, System.EventArgs e)
-		{
-			grid.EndEdit();
-			lOk = true;
 			Close();
 		}
 	}

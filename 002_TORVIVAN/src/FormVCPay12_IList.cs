@@ -123,7 +123,7 @@ namespace TORVIVAN
 			}
 			aDataRet.Clear();
 			aDataRet.Add(n1);
-			aDataRet.Add(nAmount - n1);
+			aDataRet.Add(Math.Round(nAmount - n1, 2));
 			Close();
 		}
 	}

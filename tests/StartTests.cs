@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MiriZa.Tests
+{
+    /// <summary>J1-J3: login, main window, Log Off; the GF gate of the gated menu items.</summary>
+    public class StartTests
+    {
+        static frm_login Login(string id, string password, out System.Collections.Generic.List<string> seen)
+        {
+            frm_login f = new frm_login();
+            f.Show();
+            Ui.Get<TextBox>(f, "txt_user_id").Text = id;
+            Ui.Get<TextBox>(f, "txt_user_password").Text = password;
+            seen = Ui.Run(() => Ui.Click(f, "btn_submit_Click"));
+            return f;
+        }
+
+        [Fact]
+        public void Good_login_opens_main_window_and_log_off_shows_login_again()
+        {
+            frm_login login = Login("gf001", "gf001", out var seen);
+            frm_main main = Application.OpenForms.OfType<frm_main>().Last();
+            Assert.Empty(seen);
+            Assert.False(login.Visible);
+            Assert.EndsWith("ผู้ดูแลระบบ", main.Text);
+            Ui.Click(main, "menuItem40ToolStripMenuItem_Click");
+            Assert.True(login.Visible);
+            login.Close();
+        }
+
+        [Fact]
+        public void Wrong_password_is_refused_and_login_stays()
+        {
+            int mains = Application.OpenForms.OfType<frm_main>().Count();
+            frm_login login = Login("gf001", "wrong", out var seen);
+            Assert.Contains(seen, s => s.Contains("รหัสผู้ใช้ หรือ รหัสผ่านไม่ถูกต้อง!"));
+            Assert.True(login.Visible);
+            Assert.Equal(mains, Application.OpenForms.OfType<frm_main>().Count());
+            login.Close();
+        }
+
+        [Fact]
+        public void Gf_gate_refuses_other_users()
+        {
+            LogonDatas.cUserId = "au001";
+            frm_main main = new frm_main();
+            var seen = Ui.Run(() => Ui.Click(main, "menuItem1ToolStripMenuItem_Click"));
+            Assert.Single(seen);
+            Assert.Contains("คุณไม่มีสิทธิ์ใช้งานส่วนนี้!", seen[0]);
+            main.Dispose();
+        }
+    }
+}
