@@ -78,7 +78,7 @@ create table mis.gf_buy_Asset1 (CutPaid_No bpchar, item_no integer, Asset_Name b
   Asset_Unit bpchar, Regist_Date bpchar, Budget_Id bpchar, Budget_Type_Id bpchar, Fund_Id bpchar, Dep_id bpchar, Dep_Name bpchar,
   SubDep_Name bpchar, Location_Name bpchar, Actor_Name bpchar, Supp_Id bpchar, Supp_Name bpchar, Guarantee_End_Date bpchar,
   Guarantee_Detail bpchar, Refer_Date bpchar, Refer_No bpchar, Regist_Year bpchar, ASClass_Id bpchar, ASType_Id bpchar,
-  Asset_Lot_No bpchar, Regist_User bpchar, chk bpchar default ' ');
+  Asset_Lot_No bpchar, Regist_User bpchar, chk bpchar default ' ', Old_Id bpchar default ' ');
 create table mis.gf_buy_Asset2 (CutPaid_No bpchar, item_no integer, count_no integer, Serial_No bpchar, Remark bpchar, chk bpchar default ' ');
 create table mis.Meterial_In (CutPaid_No bpchar, Item_Count integer, Item bpchar, Num numeric, NumL numeric, Price numeric, Total numeric,
   Unit_Id bpchar, PGType_Id bpchar, supp_id bpchar, dep_id bpchar, sub_dep_id bpchar, sub_dep_name bpchar, Act_id bpchar,
@@ -160,7 +160,7 @@ insert into mis.Department values ('01000', 'สำนักงานเลข�
 insert into mis.DepType values ('01', 'สำนักงานเลขานุการ'), ('02', 'กองคลัง');
 insert into mis.BudgetType values ('1', 'เงินงบประมาณ'), ('2', 'เงินนอกงบประมาณ');
 insert into mis.FundCenter values ('1000', 'งบประมาณแผ่นดิน', '1'), ('2000', 'เงินรายได้', '2');
-insert into mis.AssetClass values ('04.00', 'ครุภัณฑ์สำนักงาน', 5, 20, '0'), ('01.00', 'อาคารถาวร', 25, 4, '1'), ('90.00', 'ที่ดิน', 0, 0, '0');
+insert into mis.AssetClass values ('04.00', 'ครุภัณฑ์สำนักงาน', 5, 20, '1'), ('01.00', 'อาคารถาวร', 25, 4, '1'), ('90.00', 'ที่ดิน', 0, 0, '0');
 insert into mis.AssetType values ('7110-001-0001', 'โต๊ะทำงาน'), ('5410-001-0001', 'อาคารสำนักงาน'), ('0000-001-0001', 'ที่ดินเปล่า');
 insert into mis.AssetRunNo values ('2567', '04.00', '7110-001-0001', 0, 0, 0, 0), ('2567', '01.00', '5410-001-0001', 0, 0, 0, 0),
   ('2567', '90.00', '0000-001-0001', 0, 0, 0, 0);

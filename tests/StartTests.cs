@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -31,6 +33,27 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void Exit_closes_every_window()
+        {
+            // Exit ends the message loops of the whole process: it runs in a runner of its own.
+            if (Environment.GetEnvironmentVariable("MIRIZA_EXIT") == null)
+            {
+                var start = new ProcessStartInfo("mono", "xunit.console.exe tests.dll -noappdomain -method " + GetType().FullName + "." + nameof(Exit_closes_every_window))
+                { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
+                start.EnvironmentVariables["MIRIZA_EXIT"] = "1";
+                Process runner = Process.Start(start);
+                runner.StandardOutput.ReadToEnd();
+                Assert.True(runner.WaitForExit(120000));
+                Assert.Equal(0, runner.ExitCode);
+                return;
+            }
+            frm_login login = Login("gf001", "gf001", out var seen);
+            frm_main main = Application.OpenForms.OfType<frm_main>().Last();
+            Ui.Click(main, "menuItem41ToolStripMenuItem_Click");
+            Assert.Empty(Application.OpenForms);
+        }
+
+        [Fact]
         public void Wrong_password_is_refused_and_login_stays()
         {
             int mains = Application.OpenForms.OfType<frm_main>().Count();
@@ -39,6 +62,25 @@ namespace MiriZa.Tests
             Assert.True(login.Visible);
             Assert.Equal(mains, Application.OpenForms.OfType<frm_main>().Count());
             login.Close();
+        }
+
+        [Fact]
+        public void Every_menu_item_opens_its_window_or_notice()
+        {
+            LogonDatas.cUserId = "gf001";
+            LogonDatas.cUserDepartment = "01000";
+            frm_main main = new frm_main();
+            main.Show();
+            var items = Ui.Get<MenuStrip>(main, "menuStrip1").Items.OfType<ToolStripMenuItem>().SelectMany(All)
+                .Where(i => i.DropDownItems.Count == 0 && i.Enabled && i.Available && !i.Name.StartsWith("menuItem40") && !i.Name.StartsWith("menuItem41"));
+            foreach (ToolStripMenuItem item in items)
+                Assert.True(Ui.Run(() => item.PerformClick()).Count > 0, item.Text);
+            main.Hide();
+        }
+
+        static System.Collections.Generic.IEnumerable<ToolStripMenuItem> All(ToolStripMenuItem i)
+        {
+            return new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(All));
         }
 
         [Fact]

@@ -19,15 +19,19 @@ namespace MiriZa.Tests
             var seen = new List<string>();
             var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 150 };
+            var answered = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (known.Contains(f) || !f.Visible) continue;
-                    known.Add(f);
-                    seen.Add(f.Text + "|" + Texts(f));
-                    if (answer == null || f.GetType().FullName.Contains("MessageBox")) f.Close();
-                    else answer(f);
+                    bool closeIt = answer == null || f.GetType().FullName.Contains("MessageBox");
+                    if (answered.Add(f))
+                    {
+                        seen.Add(f.Text + "|" + Texts(f));
+                        if (!closeIt) answer(f);
+                    }
+                    if (closeIt) f.Close();
                 }
             };
             timer.Start();

@@ -2336,11 +2336,11 @@ namespace MiriZa
                         msOffice.msExcel xl3 = new msOffice.msExcel();
                         msOffice.msExcel xl = new msOffice.msExcel();
 
-                        System.IO.File.Copy(@"C:\MiriZa\Reports\p_report1.xls", @"C:\MiriZa\Reports\p_report1_p.xls", true);
-                        System.IO.File.Copy(@"C:\MiriZa\Reports\p_report2.xls", @"C:\MiriZa\Reports\p_report2_p.xls", true);
+                        System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "p_report1.xls", new ProjectPublicDatas().getPathReport() + "p_report1_p.xls", true);
+                        System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "p_report2.xls", new ProjectPublicDatas().getPathReport() + "p_report2_p.xls", true);
 
-                        xl.Open(@"C:\MiriZa\Reports\p_report1_p.xls", "Sheet1", false);
-                        xl3.Open(@"C:\MiriZa\Reports\p_report2_p.xls", "Sheet1", false);
+                        xl.Open(new ProjectPublicDatas().getPathReport() + "p_report1_p.xls", "Sheet1", false);
+                        xl3.Open(new ProjectPublicDatas().getPathReport() + "p_report2_p.xls", "Sheet1", false);
                         // The report1 headings are written once, before the loop. The report2
                         // headings are written once, when the first row for that sheet arrives
                         // (works == 1).

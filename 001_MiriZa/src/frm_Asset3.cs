@@ -1328,6 +1328,7 @@ namespace MiriZa
 					objFile.WriteLine(str_txt);
 					str_txt = "";
 
+					objFile.Close();
 					objFileUp.Close();
 					objFileCal.Close();
 
@@ -1351,7 +1352,7 @@ namespace MiriZa
 									if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 
 									} else {
-										objFileUp = new StreamWriter("C:\\MiriZa\\UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
+										objFileUp = new StreamWriter("UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
 										ArrayList dAtav = fn1.getStatement();
 										if (dAtav.Count > 0) {
 											for (int m_re = 0; m_re < dAtav.Count; m_re++) {
@@ -1368,7 +1369,7 @@ namespace MiriZa
 							if (AA2 > 0) {
 								if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 								} else {
-									objFileUp = new StreamWriter("C:\\MiriZa\\UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
+									objFileUp = new StreamWriter("UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
 									ArrayList dAtav = fn1.getStatement();
 									if (dAtav.Count > 0) {
 										for (int m_re = 0; m_re < dAtav.Count; m_re++) {

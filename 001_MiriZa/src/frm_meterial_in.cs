@@ -854,6 +854,7 @@ namespace MiriZa
 		/// </summary>
 		private void dataGridView1_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
 		{
+			if (dataGridView1[e.ColumnIndex,e.RowIndex].Value == null) { e.Cancel = true; return; } // Mono begins an edit of a row still being filled
 			aData.Clear();
 			nCol.Clear();
 			nRow.Clear();

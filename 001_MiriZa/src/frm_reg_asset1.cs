@@ -605,6 +605,7 @@ namespace MiriZa
 							// are still written, and the save is still reported as done.
 							for (int ix=0;ix<cAsset_id.Count;ix++)
 							{
+								cGenSql.ClearStatement();
 								cGenSql.AddField("Asset_Id",cAsset_id[ix].ToString().Trim());
 								cGenSql.AddField("Asset_Remark",this.txt_Remark.Text.Trim());
                                 cGenSql.createInsert("mis.Asset1_AddDetail");

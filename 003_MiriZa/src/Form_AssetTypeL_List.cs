@@ -129,10 +129,9 @@ namespace MiriZa
                     // The type row goes by its type id alone, so every class sharing that type id
                     // loses it, while the run-number row below is limited to one class.
                     GEN.createDelete("mis.AssetType", "ASType_Id='" + typeId + "' ");
-                    // The run-number row is matched on the fixed year '2569' as well as class and
-                    // type, so rows of any other year are left in place even though they are
-                    // listed in the grid.
-                    GEN.createDelete("mis.AssetRunNo", "BYear='2569' and ASClass_Id ='" + classId + "' and ASType_Id='" + typeId + "' ");
+                    // The run-number row is matched on the fixed year '2567' that Form_AssetTypeL
+                    // writes, as well as class and type.
+                    GEN.createDelete("mis.AssetRunNo", "BYear='2567' and ASClass_Id ='" + classId + "' and ASType_Id='" + typeId + "' ");
                     
                     // Both deletes are sent in one batch, and success means more than zero rows
                     // were affected in total, so a run where only one statement matched still

@@ -113,8 +113,8 @@ namespace MiriZa
                     Naga_OfficeLib1.msOffice.msExcel ex1 = new Naga_OfficeLib1.msOffice.msExcel();
                     // Copying with overwrite keeps the template unfilled, and the previous output
                     // file is replaced on every print.
-                    System.IO.File.Copy(@"C:\LANDANEX\AReports\MO_Using.xls", @"C:\LANDANEX\AReports\MO_Using_p.xls", true); //copy ไฟล์เก่าเป็นไฟล์ใหม่ก่อนนะครับ
-                    ex1.Open(@"C:\LANDANEX\AReports\MO_Using_p.xls", "Sheet1", false);
+                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true); //copy ไฟล์เก่าเป็นไฟล์ใหม่ก่อนนะครับ
+                    ex1.Open(new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", "Sheet1", false);
                     // Up to 17 records fit from row 4 as is. Beyond that, count - 17 rows are
                     // inserted at row 11 to push the lower part down, e.g. 20 records insert 3
                     // rows and the last record lands in row 23.

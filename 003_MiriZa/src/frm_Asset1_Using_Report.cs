@@ -130,8 +130,8 @@ namespace MiriZa
                     msExcel msEx = new msExcel();
                     // The report is written to a copy so the template file stays unchanged, and
                     // each run overwrites the previous copy.
-                    File.Copy("C:\\LANDANEX\\AReports\\MO_Using.xls", "C:\\LANDANEX\\AReports\\MO_Using_p.xls", true);
-                    msEx.Open("C:\\LANDANEX\\AReports\\MO_Using_p.xls", "Sheet1", false);
+                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Using.xls", new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", true);
+                    msEx.Open(new ProjectPublicDatas().getPathReport() + "MO_Using_p.xls", "Sheet1", false);
 
 
                     // Extra rows go in at A11:E11 once the result has more than 17 rows; for

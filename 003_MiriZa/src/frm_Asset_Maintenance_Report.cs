@@ -148,8 +148,8 @@ namespace MiriZa
 
                     // The template file itself is never written. Each run overwrites the _p copy
                     // and fills that.
-                    File.Copy(@"C:\LANDANEX\AReports\MO_Maintenance.xls", @"C:\LANDANEX\AReports\MO_Maintenance_p.xls", true);
-                    xl.Open(@"C:\LANDANEX\AReports\MO_Maintenance_p.xls", "Sheet1", false);
+                    File.Copy(new ProjectPublicDatas().getPathReport() + @"MO_Maintenance.xls", new ProjectPublicDatas().getPathReport() + @"MO_Maintenance_p.xls", true);
+                    xl.Open(new ProjectPublicDatas().getPathReport() + @"MO_Maintenance_p.xls", "Sheet1", false);
 
                     // Up to 17 records fit the sheet as laid out. Each extra record gets one row
                     // inserted at row 11, so 20 records insert 3.

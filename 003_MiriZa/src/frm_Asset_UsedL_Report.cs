@@ -129,8 +129,8 @@ namespace MiriZa
                     msExcel msEx = new msExcel();
                     // The report is written to a copy so the template stays unchanged, and each
                     // run overwrites the previous copy.
-                    File.Copy("C:\\LANDANEX\\AReports\\MO_Used.xls", "C:\\LANDANEX\\AReports\\MO_Used_p.xls", true);
-                    msEx.Open("C:\\LANDANEX\\AReports\\MO_Used_p.xls", "Sheet1", false);
+                    File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Used.xls", new ProjectPublicDatas().getPathReport() + "MO_Used_p.xls", true);
+                    msEx.Open(new ProjectPublicDatas().getPathReport() + "MO_Used_p.xls", "Sheet1", false);
 
 
                     // A11:H11 spans the eight columns filled below; for example, 20 rows insert 3.

@@ -39,9 +39,9 @@ namespace MiriZa
                 return;
             }
 
-            cSource = "C:\\LANDANEX\\AReports\\VCAssetOut1_p.xls";
+            cSource = new ProjectPublicDatas().getPathReport() + "VCAssetOut1_p.xls";
 
-            cPath = "C:\\LANDANEX\\AReports\\VCAssetOut1.xls";
+            cPath = new ProjectPublicDatas().getPathReport() + "VCAssetOut1.xls";
 
             // Each run copies the template over the working file, so the template itself is never
             // edited. The overwrite flag replaces the previous print.

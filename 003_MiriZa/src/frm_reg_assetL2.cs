@@ -431,8 +431,8 @@ namespace MiriZa
         {
             wr_Lib1.msOffice.msWord tt = new wr_Lib1.msOffice.msWord();
 
-            string str1 = "C:\\\\LANDANEX\\\\AReports\\\\AS_ID_p.doc";
-            string str2 = "C:\\\\LANDANEX\\\\AReports\\\\AS_ID.doc";
+            string str1 = new ProjectPublicDatas().getPathReport() + "AS_ID_p.doc";
+            string str2 = new ProjectPublicDatas().getPathReport() + "AS_ID.doc";
 
             // The template is copied over the working file each time. This way the template keeps
             // its placeholders and every print starts from them.
