@@ -113,6 +113,7 @@ namespace WS_WRS1Server
             {
                 string cName = cClass.Substring(cClass.LastIndexOf('.') + 1);
                 if (cName == "wrs1_FileService1") return FileCall(cMethod, a);
+                if (cName == "wrs1_FileService2") return FileCall2(cMethod, a);
                 if (!cName.StartsWith("DB_")) return "Error: unknown class " + cClass;
                 string cDb = (cName == "DB_MIS0" && cDatabase != "" ? cDatabase : cName.Substring(3)).ToLowerInvariant();
                 using (var con = new NpgsqlConnection(cConn + cDb))
@@ -297,6 +298,26 @@ namespace WS_WRS1Server
                     return File.Exists(f) ? new FileInfo(f).Length.ToString() : "-1";
             }
             return "Error: unknown method " + m;
+        }
+
+        // wrs1_FileService2: the last argument names a folder inside the files folder; putFile answers
+        // "0" when stored, getFile one zero byte at the end of the file or on an error.
+        static object FileCall2(string m, ArrayList a)
+        {
+            var b = new ArrayList(a);
+            b.RemoveAt(b.Count - 1);
+            b[0] = a[a.Count - 1].ToString().Replace('\\', '/').Trim('/') + "/" + b[0];
+            if (m == "delFile")
+            {
+                string f = Path.GetFullPath(Path.Combine(cFiles, b[0].ToString().Replace('\\', '/')));
+                if (!f.StartsWith(cFiles + "/") || !File.Exists(f)) return "0";
+                File.Delete(f);
+                return "1";
+            }
+            object r = FileCall(m, b);
+            if (m == "putFile") return r.ToString().StartsWith("Error") ? r : "0";
+            if (m == "getFile") return r is byte[] x && x.Length > 0 ? x : new byte[] { 0 };
+            return r;
         }
     }
 }

@@ -1,8 +1,9 @@
 // Stand-in for the maker's Naga_OfficeLib1.msOffice.msWord (not available; it drove Microsoft
 // Word): works on the report's copy of the template with NPOI's XWPFDocument (the templates are
 // named .doc but hold OOXML). Tables, rows and columns count from 1 as in Word. SetVisible(true)
-// saves the filled document in place for the user; there is no Word window and no printer, so
-// Print() saves it too.
+// saves the filled documents in place for the user (every one opened and not closed, as Word shows
+// them all); there is no Word window and no printer, so Print() saves them too.
+using System.Collections.Generic;
 using System.IO;
 using NPOI.XWPF.UserModel;
 
@@ -12,11 +13,12 @@ namespace Naga_OfficeLib1.msOffice
     {
         private string cFile;
         private XWPFDocument oDoc;
+        private Dictionary<string, XWPFDocument> aOpen = new Dictionary<string, XWPFDocument>();
 
         public void Open(string cFileName, bool bVisible)
         {
             cFile = cFileName;
-            oDoc = new XWPFDocument(new MemoryStream(File.ReadAllBytes(cFileName)));
+            oDoc = aOpen[cFileName] = new XWPFDocument(new MemoryStream(File.ReadAllBytes(cFileName)));
         }
 
         /// <summary>Replaces the first occurrence of cFind in the body (paragraphs, then table cells
@@ -92,8 +94,9 @@ namespace Naga_OfficeLib1.msOffice
 
         private void Save()
         {
-            using (FileStream fs = new FileStream(cFile, FileMode.Create, FileAccess.Write))
-                oDoc.Write(fs);
+            foreach (KeyValuePair<string, XWPFDocument> d in aOpen)
+                using (FileStream fs = new FileStream(d.Key, FileMode.Create, FileAccess.Write))
+                    d.Value.Write(fs);
         }
 
         public void SetVisible(bool bVisible)
@@ -109,6 +112,7 @@ namespace Naga_OfficeLib1.msOffice
         public void Close(bool bSaveChanges)
         {
             if (bSaveChanges) Save();
+            aOpen.Remove(cFile);
         }
 
         public void Quit()
