@@ -6,7 +6,7 @@
 #   test:     services, Xvfb when no $DISPLAY, then builds and runs the xunit tests under Mono
 set -e
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 PIDS="$PWD/.pids"
 
 services() {
