@@ -10,7 +10,10 @@ export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 PIDS="$PWD/.pids"
 
 services() {
-  pg_ctlcluster 15 main start 2>/dev/null || true
+  if ! pg_lsclusters -h | grep -q online; then
+    pg_ctlcluster 15 main start
+    head -1 /var/lib/postgresql/15/main/postmaster.pid >> "$PIDS"
+  fi
   su postgres -c "psql -qc \"alter user postgres password 'postgres'\"" >/dev/null
   for db in mis1 mis66 mdb; do
     if ! su postgres -c "psql -lqt" | cut -d'|' -f1 | grep -qw "$db"; then
