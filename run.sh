@@ -19,7 +19,7 @@ services() {
     if ! su postgres -c "psql -lqt" | cut -d'|' -f1 | grep -qw "$db"; then
       su postgres -c "createdb $db"
       sql=db/schema.sql; [ "$db" = mdb ] && sql=db/jet.sql
-      su postgres -c "psql -q -v ON_ERROR_STOP=1 -d $db -f $sql" >/dev/null
+      su postgres -c "psql -q -v ON_ERROR_STOP=1 -d $db" < "$sql" >/dev/null
     fi
   done
   if ! (exec 3<>/dev/tcp/127.0.0.1/8099) 2>/dev/null; then
