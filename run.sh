@@ -3,7 +3,7 @@
 #   services: starts PostgreSQL (databases mis1, mis66, mdb with the schema of db/), and the
 #             service replacement stubs/WS_WRS1Server on 127.0.0.1; PIDs it starts go to .pids
 #   start:    services, then the program (frm_login) on $DISPLAY
-#   test:     services, Xvfb when no $DISPLAY, then builds and runs the xunit tests under Mono
+#   test:     services on databases loaded anew, Xvfb when no $DISPLAY, then builds and runs the xunit tests under Mono
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
@@ -16,6 +16,7 @@ services() {
   fi
   su postgres -c "psql -qc \"alter user postgres password 'postgres'\"" >/dev/null
   for db in mis1 mis66 mdb; do
+    [ "$1" = fresh ] && su postgres -c "dropdb --if-exists --force $db"
     if ! su postgres -c "psql -lqt" | cut -d'|' -f1 | grep -qw "$db"; then
       su postgres -c "createdb $db"
       sql=db/schema.sql; [ "$db" = mdb ] && sql=db/jet.sql
@@ -37,7 +38,7 @@ case "$1" in
     dotnet build -nologo -v q -clp:ErrorsOnly MiriZa.csproj
     mono bin/Debug/MiriZa.exe ;;
   test)
-    services
+    services fresh
     if [ -z "$DISPLAY" ]; then
       Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
       echo $! >> "$PIDS"
