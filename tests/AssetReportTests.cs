@@ -5,7 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.XWPF.UserModel;
+using XWPFDocument = NPOI.XWPF.UserModel.XWPFDocument;
+using XWPFTable = NPOI.XWPF.UserModel.XWPFTable;
 using Xunit;
 
 namespace MiriZa.Tests
@@ -56,6 +57,12 @@ insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amoun
             ICell c = s.GetRow(row - 1)?.GetCell(col - 1);
             if (c == null) return "";
             return c.CellType == CellType.Numeric ? c.NumericCellValue.ToString(CultureInfo.InvariantCulture) : c.StringCellValue;
+        }
+
+        /// <summary>Rows from..from+count-1, columns c1..c2 joined by '|', sorted (the requisition query has no order).</summary>
+        static string[] Rows(ISheet s, int from, int count, int c1, int c2)
+        {
+            return Enumerable.Range(from, count).Select(r => string.Join("|", Enumerable.Range(c1, c2 - c1 + 1).Select(c => Cell(s, r, c)))).OrderBy(x => x, StringComparer.Ordinal).ToArray();
         }
 
         static System.Collections.Generic.List<string> Run(Form f, string handler, string file)
@@ -110,8 +117,8 @@ insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amoun
             Run(f, "btn_Print_Click", "MO_Using_p.xls");
             ISheet s = Sheet("MO_Using_p.xls");
             Assert.Equal("ประจำวันที่  01/04/2501 ถึงวันที่  30/06/2501", Cell(s, 2, 1));
-            Assert.Equal(new[] { "1", "01/04/2501", "ART-U01", "สำนักงานเลขานุการ", "นายเอ" }, Enumerable.Range(1, 5).Select(c => Cell(s, 4, c)));
-            Assert.Equal(new[] { "2", "02/05/2501", "ART-U02", "กองคลัง", "นายบี" }, Enumerable.Range(1, 5).Select(c => Cell(s, 5, c)));
+            Assert.Equal(new[] { "1", "2" }, new[] { Cell(s, 4, 1), Cell(s, 5, 1) });
+            Assert.Equal(new[] { "01/04/2501|ART-U01|สำนักงานเลขานุการ|นายเอ", "02/05/2501|ART-U02|กองคลัง|นายบี" }, Rows(s, 4, 2, 2, 5));
             Assert.Equal("", Cell(s, 6, 3));
             f.Dispose();
         }
@@ -205,6 +212,8 @@ insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amoun
                 Enumerable.Range(1, 9).Select(c => Cell(s, 3, c)));
             Assert.Equal(new[] { "ART02/2501", "2,เงินนอกงบประมาณ" }, new[] { Cell(s, 4, 2), Cell(s, 4, 9) });
             Assert.Equal(new[] { "ยอดรวม ", "2300" }, new[] { Cell(s, 5, 4), Cell(s, 5, 5) });
+            Ui.Get<TextBox>(f, "txt_Year").Text = "2500";
+            Assert.Contains("ไม่มีข้อมูลครับ", string.Join("", Run(f, "btn_report_Click", "p_report3_p.xlsx")));
             f.Dispose();
         }
 
@@ -245,7 +254,7 @@ insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amoun
             Assert.Equal("01/04/2501", f.Chk_Date("2501-04-01"));
             Dates(f, "01/04/2501", "02/05/2501");
             Run(f, "btn_Print_Click", "MO_Using_p.xls");
-            Assert.Equal(new[] { "ART-U01", "ART-U02" }, new[] { Cell(Sheet("MO_Using_p.xls"), 4, 3), Cell(Sheet("MO_Using_p.xls"), 5, 3) });
+            Assert.Equal(new[] { "ART-U01", "ART-U02" }, Rows(Sheet("MO_Using_p.xls"), 4, 2, 3, 3));
             Dates(f, "", "02/05/2501");
             Run(f, "btn_Print_Click", "MO_Using_p.xls");
             ISheet s = Sheet("MO_Using_p.xls");
@@ -284,13 +293,14 @@ insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amoun
                 Dates(f, "01/01/2502", "17/01/2502");
                 Run(f, "btn_Print_Click", "MO_Using_p.xls");
                 ISheet s = Sheet("MO_Using_p.xls");
-                Assert.Equal(new[] { "ART-F17", "ลงชื่อ ผู้รายงาน" }, new[] { Cell(s, 20, 3), Cell(s, 21, 1) });
+                Assert.Equal(Enumerable.Range(1, 17).Select(n => "ART-F" + n.ToString("00")), Rows(s, 4, 17, 3, 3));
+                Assert.Equal("ลงชื่อ ผู้รายงาน", Cell(s, 21, 1));
                 Dates(f, "01/01/2502", "20/01/2502");
                 Run(f, "btn_Print_Click", "MO_Using_p.xls");
                 s = Sheet("MO_Using_p.xls");
-                Assert.Equal(new[] { "ART-F01", "ART-F08", "ART-F20" }, new[] { Cell(s, 4, 3), Cell(s, 11, 3), Cell(s, 23, 3) });
+                Assert.Equal(Enumerable.Range(1, 20).Select(n => "ART-F" + n.ToString("00")), Rows(s, 4, 20, 3, 3));
                 Assert.Equal("ลงชื่อ ผู้รายงาน", Cell(s, 24, 1));
-                Assert.Equal("", Cell(s, 21, 1));
+                Assert.Equal("18", Cell(s, 21, 1));
                 f.Dispose();
             }
             finally
