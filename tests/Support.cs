@@ -29,7 +29,7 @@ namespace MiriZa.Tests
                     if (answered.Add(f))
                     {
                         seen.Add(f.Text + "|" + Texts(f));
-                        if (!closeIt) answer(f);
+                        if (!closeIt) f.BeginInvoke((Action)(() => answer(f)));
                     }
                     if (closeIt) f.Close();
                 }

@@ -63,7 +63,7 @@ namespace MiriZa
 
 		/// <summary>
 		/// cLockType is read only when cSetSelect is "0". "2" keeps class prefixes 01, 02, 03 and
-		/// 20, "3" keeps 00, and anything else keeps all other prefixes.
+		/// 20, "3" keeps 90, and anything else keeps all other prefixes.
 		/// </summary>
 		public void setLockType(string cc)
 		{
@@ -96,7 +96,7 @@ namespace MiriZa
 				{
 					ds = cs.DataSetSelect("select ASType_id as ASType_Id2,ASType_Name,ASClass_Id from " + 
 										  "(select a.*,b.ASClass_Id from mis.AssetType a left join mis.AssetRunno b on a.ASType_Id=b.ASType_Id ) a " + 
-										  "where len(rtrim(ASType_Id))>=8 and rtrim(ASType_Name)<>'-' and left(ASClass_Id,2)  in ('00') " +
+										  "where len(rtrim(ASType_Id))>=8 and rtrim(ASType_Name)<>'-' and left(ASClass_Id,2)  in ('90') " +
 										  "and (ASType_Id like '" + find + "%' or ASType_Name like '%" + find + "%') order by ASType_Id");					
 				}
 				else
