@@ -70,7 +70,7 @@ namespace MiriZa.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
-            foreach (Form f in opened) if (!f.IsDisposed) f.Dispose(); // dialogs the program leaves undisposed
+            foreach (Form f in opened) if (!f.IsDisposed && !f.Visible) f.Dispose(); // dialogs the program leaves undisposed
             return seen;
         }
 
@@ -251,7 +251,7 @@ namespace MiriZa.Tests
             DataRow run = new DB_MIS1().DataSetSelect("select * from mis.AssetRunNo2").Tables[0].Rows[0];
             string expect = run["Byear"].ToString().Substring(2, 2) + "E" + Convert.ToInt32(run["MA1_No"]).ToString("00000");
             Form_Asset1_Maintenance1 m = new Form_Asset1_Maintenance1();
-            Run(() => m.Show());
+            Run(() => m.Show(), x => { });
             string no = "";
             var seen = Run(() => Ui.Click(m, "btn_Add_Click"), x =>
             {
