@@ -73,7 +73,7 @@ namespace MiriZa
 
 		public  void  AutoNumberRowsForGridView(DataGridView  dataGridView)
 		{
-			if (dataGridView  !=  null)
+			if (dataGridView  !=  null && dataGridView.Rows.Count > 0)
 			{
 				for (int  i = 0; i <= (dataGridView.Rows.Count - 1); i++)
 				{

@@ -69,7 +69,7 @@ namespace MiriZa
                         
             public void AutoNumberRowsForGridView(System.Windows.Forms.DataGridView dataGridView)
             {
-                if (dataGridView != null)
+                if (dataGridView != null && dataGridView.Rows.Count > 0)
                 {
                     for (int j = 0; j <= dataGridView.Rows.Count - 1; j++)
                     {
