@@ -164,7 +164,7 @@ insert into mis.AssetClass values ('04.00', 'ครุภัณฑ์สำน�
 insert into mis.AssetType values ('7110-001-0001', 'โต๊ะทำงาน'), ('5410-001-0001', 'อาคารสำนักงาน'), ('0000-001-0001', 'ที่ดินเปล่า');
 insert into mis.AssetRunNo values ('2567', '04.00', '7110-001-0001', 0, 0, 0, 0), ('2567', '01.00', '5410-001-0001', 0, 0, 0, 0),
   ('2567', '90.00', '0000-001-0001', 0, 0, 0, 0);
-insert into mis.gf_unit values ('01', 'เครื่อง'), ('02', 'ชุด'), ('03', 'หลัง');
+insert into mis.gf_unit values ('001', 'เครื่อง'), ('002', 'ชุด'), ('003', 'หลัง');
 insert into mis.gf_Supplier values ('0001', 'ร้านตัวอย่างพาณิชย์', 'กรุงเทพมหานคร', '0105500000001'), ('0002', 'บริษัท ตัวอย่าง จำกัด', 'นนทบุรี', '0105500000002');
 insert into mis.gf_Paid_GItem values ('213001', 'วัสดุสำนักงาน'), ('213002', 'วัสดุงานบ้านงานครัว');
 insert into mis.AssetRunNo2 (Byear) values (to_char(current_date + interval '3 months', 'YYYY')::integer + 543);
