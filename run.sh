@@ -45,6 +45,10 @@ case "$1" in
       export DISPLAY=:99
     fi
     dotnet build -nologo -v q -clp:ErrorsOnly tests/tests.csproj
-    mono tests/bin/xunit.console.exe tests/bin/tests.dll -noappdomain ;;
+    rm -f tests/bin/results.xml
+    mono tests/bin/xunit.console.exe tests/bin/tests.dll -noappdomain -xml tests/bin/results.xml && exit 0
+    # Mono can crash after the run, in the finalizer of a window the program left undisposed: then the
+    # results file decides.
+    grep -q '<assembly [^>]* failed="0"[^>]* errors="0"' tests/bin/results.xml ;;
   *) echo "usage: run.sh services|start|test"; exit 2 ;;
 esac
