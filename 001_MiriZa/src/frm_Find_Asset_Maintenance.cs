@@ -9,21 +9,22 @@ namespace MiriZa
 	//------------------------------------------------------------------------------
 	public class frm_Find_Asset_Maintenance : Form
 	{
-		private Label label1;
-		private TextBox txt_Serach;
-		private Button btn_Serach;
-		private Button btn_Show;
-		private ListView listView1;
-		private ColumnHeader columnHeader1;
-		private ColumnHeader columnHeader2;
-		private ColumnHeader columnHeader3;
-		private ColumnHeader columnHeader4;
-		private ColumnHeader columnHeader5;
-		private ColumnHeader columnHeader6;
-		private ColumnHeader columnHeader7;
-		private System.ComponentModel.Container components = null;
-		private ToolTip toolTip1;
-		private Panel panel1;
+		protected Label label1;
+		protected TextBox txt_Serach;
+		protected Button btn_Serach;
+		protected Button btn_Show;
+		protected ListView listView1;
+		protected ColumnHeader columnHeader1;
+		protected ColumnHeader columnHeader2;
+		protected ColumnHeader columnHeader3;
+		protected ColumnHeader columnHeader4;
+		protected ColumnHeader columnHeader5;
+		protected ColumnHeader columnHeader6;
+		protected ColumnHeader columnHeader7;
+		protected System.ComponentModel.Container components = null;
+		protected ToolTip toolTip1;
+		protected Panel panel1;
+		protected string cTable = "mis.Asset1";
 
 		//---------------------------------------------------------------------------
 		public frm_Find_Asset_Maintenance()
@@ -32,7 +33,7 @@ namespace MiriZa
 		}
 
 		//---------------------------------------------------------------------------
-		private string ChkDate(string cDate)
+		protected string ChkDate(string cDate)
 		{
 			string RetV = "";
 			if (cDate.Trim().Length == 10)
@@ -51,20 +52,26 @@ namespace MiriZa
 			return RetV;
 		}
 
-		private void btn_Show_Click(object sender, System.EventArgs e)
+		protected void btn_Show_Click(object sender, System.EventArgs e)
 		{
 			if (listView1.SelectedItems.Count > 0)
 			{
-				frm_Asset_Maintenance_List FACN = new frm_Asset_Maintenance_List();
-				FACN.LoadsDatas(listView1.SelectedItems[0].SubItems[0].Text.Trim());
-				FACN.ShowDialog(this);
-				FACN.Dispose();
+				ShowList(listView1.SelectedItems[0].SubItems[0].Text.Trim());
 				btn_Serach_Click(sender, e);
 			}
 		}
 
+		/// <summary>Opens the list of the asset's repairs.</summary>
+		protected virtual void ShowList(string cId)
+		{
+			frm_Asset_Maintenance_List FACN = new frm_Asset_Maintenance_List();
+			FACN.LoadsDatas(cId);
+			FACN.ShowDialog(this);
+			FACN.Dispose();
+		}
+
 		//------------------------------------------------------------------------------
-		private void btn_Serach_Click(object sender, System.EventArgs e)
+		protected void btn_Serach_Click(object sender, System.EventArgs e)
 		{
 			listView1.Items.Clear();
 			if (txt_Serach.Text.Trim().Length < 3)
@@ -73,7 +80,7 @@ namespace MiriZa
 				return;
 			}
 			wr_GenSQLStatement GEN = new wr_GenSQLStatement();
-			GEN.AddStatement("select  *  from   mis.Asset1   where   Asset_Id  like @01   or   Asset_Name  like @01   or  Dep_Name  like @01" +
+			GEN.AddStatement("select  *  from   " + cTable + "   where   Asset_Id  like @01   or   Asset_Name  like @01   or  Dep_Name  like @01" +
 				"  or  SubDep_Name like @01  or  Location_Name  like @01  or  Actor_Name  like @01   or   Regist_Date  like @01  or  Asset_Lot_No like @02 ");
 			GEN.AddParameter("%" + txt_Serach.Text + "%");
 			GEN.AddParameter(txt_Serach.Text + "%");
@@ -115,7 +122,7 @@ namespace MiriZa
 
 		#region Windows Form Designer generated code
 		//---------------------------------------------------------------------------
-		private void InitializeComponent()
+		protected void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			this.label1 = new System.Windows.Forms.Label();

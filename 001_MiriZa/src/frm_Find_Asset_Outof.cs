@@ -9,28 +9,29 @@ namespace MiriZa
 	//------------------------------------------------------------------------------
 	public class frm_Find_Asset_Outof : Form
 	{
-		private Label label1;
-		private TextBox txt_Serach;
-		private Button btn_Serach;
-		private ListView listView1;
-		private ColumnHeader columnHeader1;
-		private ColumnHeader columnHeader2;
-		private ColumnHeader columnHeader3;
-		private ColumnHeader columnHeader4;
-		private ColumnHeader columnHeader5;
-		private ColumnHeader columnHeader6;
-		private ColumnHeader columnHeader7;
-		private System.ComponentModel.Container components = null;
-		private ToolTip toolTip1;
-		private Panel panel1;
-		private Panel panel2;
-		private Label label2;
-		private MaskedTextBox mtb_Outof_Date;
-		private Label label3;
-		private TextBox txt_Outof_Amount;
-		private Label label4;
-		private TextBox txt_Outof_Remark;
-		private Button btn_Save;
+		protected Label label1;
+		protected TextBox txt_Serach;
+		protected Button btn_Serach;
+		protected ListView listView1;
+		protected ColumnHeader columnHeader1;
+		protected ColumnHeader columnHeader2;
+		protected ColumnHeader columnHeader3;
+		protected ColumnHeader columnHeader4;
+		protected ColumnHeader columnHeader5;
+		protected ColumnHeader columnHeader6;
+		protected ColumnHeader columnHeader7;
+		protected System.ComponentModel.Container components = null;
+		protected ToolTip toolTip1;
+		protected Panel panel1;
+		protected Panel panel2;
+		protected Label label2;
+		protected MaskedTextBox mtb_Outof_Date;
+		protected Label label3;
+		protected TextBox txt_Outof_Amount;
+		protected Label label4;
+		protected TextBox txt_Outof_Remark;
+		protected Button btn_Save;
+		protected string cTable = "mis.Asset1";
 
 		//---------------------------------------------------------------------------
 		public frm_Find_Asset_Outof()
@@ -41,7 +42,7 @@ namespace MiriZa
 
 		//---------------------------------------------------------------------------
 		// dd/mm/yyyy <-> yyyy-mm-dd (the stored form that frm_Asset_Outof_Report reads)
-		private string ChkDate(string cDate)
+		protected string ChkDate(string cDate)
 		{
 			string RetV = "";
 			if (cDate.Trim().Length == 10)
@@ -61,7 +62,7 @@ namespace MiriZa
 		}
 
 		//------------------------------------------------------------------------------
-		private void btn_Serach_Click(object sender, System.EventArgs e)
+		protected void btn_Serach_Click(object sender, System.EventArgs e)
 		{
 			listView1.Items.Clear();
 			if (txt_Serach.Text.Trim().Length < 3)
@@ -70,7 +71,7 @@ namespace MiriZa
 				return;
 			}
 			wr_GenSQLStatement GEN = new wr_GenSQLStatement();
-			GEN.AddStatement("select  *  from   mis.Asset1   where  Outof_Date=' '  and  ( Asset_Id  like @01   or   Asset_Name  like @01   or  Dep_Name  like @01" +
+			GEN.AddStatement("select  *  from   " + cTable + "   where  Outof_Date=' '  and  ( Asset_Id  like @01   or   Asset_Name  like @01   or  Dep_Name  like @01" +
 				"  or  SubDep_Name like @01  or  Location_Name  like @01  or  Actor_Name  like @01   or   Regist_Date  like @01  or  Asset_Lot_No like @02 ) ");
 			GEN.AddParameter("%" + txt_Serach.Text + "%");
 			GEN.AddParameter(txt_Serach.Text + "%");
@@ -98,7 +99,7 @@ namespace MiriZa
 		}
 
 		//------------------------------------------------------------------------------
-		private void btn_Save_Click(object sender, System.EventArgs e)
+		protected void btn_Save_Click(object sender, System.EventArgs e)
 		{
 			double nAmount;
 			if (listView1.SelectedItems.Count == 0)
@@ -125,7 +126,7 @@ namespace MiriZa
 				GEN.AddField("Outof_Amount", "@02");
 				GEN.AddField("Outof_Remark", "@03");
 				GEN.AddField("Outof_User", "@04");
-				GEN.createUpdate("mis.Asset1", "Asset_Id=@05");
+				GEN.createUpdate(cTable, "Asset_Id=@05");
 				GEN.AddParameter(ChkDate(mtb_Outof_Date.Text));
 				GEN.AddParameter(nAmount);
 				GEN.AddParameter(txt_Outof_Remark.Text.Trim());
@@ -162,7 +163,7 @@ namespace MiriZa
 
 		#region Windows Form Designer generated code
 		//---------------------------------------------------------------------------
-		private void InitializeComponent()
+		protected void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			this.label1 = new System.Windows.Forms.Label();
