@@ -42,36 +42,10 @@ namespace MiriZa.Tests
                     + p + "LOT1',' ','gf001',' ','1','2569-10-15','09:00')");
         }
 
-        /// <summary>Runs action; message boxes are answered Yes (their text recorded), other new windows go to answer
-        /// (or are closed).</summary>
+        /// <summary>Ui.Answer with the message boxes answered Yes.</summary>
         static List<string> Run(Action action, Action<Form> answer = null)
         {
-            var seen = new List<string>();
-            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var opened = new List<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (known.Contains(f) || !f.Visible) continue;
-                    known.Add(f);
-                    opened.Add(f);
-                    if (f.GetType().FullName.Contains("MessageBox"))
-                    {
-                        seen.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                    else if (answer != null) { Form g = f; g.BeginInvoke((Action)(() => answer(g))); } // off the tick, so nested dialogs get answered too
-                    else f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            foreach (Form f in opened) if (!f.IsDisposed && !f.Visible) f.Dispose(); // dialogs the program leaves undisposed
-            return seen;
+            return Ui.Answer(action, answer, text => DialogResult.Yes);
         }
 
         static T Get<T>(object o, string name) { return Ui.Get<T>(o, name); }

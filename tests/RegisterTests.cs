@@ -13,32 +13,9 @@ namespace MiriZa.Tests
     {
         static readonly string BYear = new ProjectPublicDatas().getBudgetYear();
 
-        /// <summary>Ui.Run, with the message boxes answered by reply(text) instead of closed; answer runs after
-        /// the timer's tick, so that the message boxes its clicks open are answered too.</summary>
         static List<string> Run(Action action, Func<string, DialogResult> reply, Action<Form> answer = null)
         {
-            var seen = new List<string>();
-            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (known.Contains(f) || !f.Visible) continue;
-                    known.Add(f);
-                    bool box = f.GetType().FullName.Contains("MessageBox");
-                    string text = box ? string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) : f.Text;
-                    seen.Add(text);
-                    if (box) f.DialogResult = reply(text);
-                    else if (answer != null) f.BeginInvoke(answer, f);
-                    else f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+            return Ui.Answer(action, answer, reply);
         }
 
         static DialogResult Yes(string text) { return text.Contains("พิมพ์") ? DialogResult.No : DialogResult.Yes; }

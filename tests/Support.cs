@@ -40,6 +40,39 @@ namespace MiriZa.Tests
             return seen;
         }
 
+        /// <summary>Runs action; each window that opens meanwhile is answered once: a message box with
+        /// reply(its texts), another window by answer after the timer's tick (so that the windows its steps
+        /// open are answered too), or closed when answer is null. Returns the message boxes' texts; windows
+        /// the program leaves hidden but undisposed are disposed.</summary>
+        public static List<string> Answer(Action action, Action<Form> answer, Func<string, DialogResult> reply)
+        {
+            var seen = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var opened = new List<Form>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (known.Contains(f) || !f.Visible) continue;
+                    known.Add(f);
+                    opened.Add(f);
+                    if (f.GetType().FullName.Contains("MessageBox"))
+                    {
+                        seen.Add(Texts(f));
+                        f.DialogResult = reply(Texts(f));
+                    }
+                    else if (answer != null) f.BeginInvoke(answer, f);
+                    else f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            foreach (Form f in opened) if (!f.IsDisposed && !f.Visible) f.Dispose();
+            return seen;
+        }
+
         static string Texts(Control c)
         {
             if (c.GetType().FullName.Contains("MessageBox"))
