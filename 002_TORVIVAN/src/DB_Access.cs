@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using MiriZa;
 
 namespace TORVIVAN {
 	public class DB_Access {
@@ -89,6 +90,12 @@ namespace TORVIVAN {
 				}
 			}
 			return l;
+		}
+	}
+
+	public class DB_MIS52: DB_SQL {
+		public DB_MIS52() {
+			setClass("WS_WRS1","DB_MIS52");
 		}
 	}
 }
