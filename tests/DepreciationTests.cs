@@ -49,21 +49,26 @@ namespace MiriZa.Tests
             return Db.Scalar("select " + col + " from mis.AssetCal1 where Asset_Id='" + id + "' and Cal_Date='" + cal + "'");
         }
 
-        // The report file's row holding text, as its cells' texts (column A first).
-        static string[] Row(string file, string text)
+        // The report file's rows, as their cells' texts (column A first).
+        static List<string[]> Rows(string file)
         {
+            var rows = new List<string[]>();
             using (FileStream fs = File.OpenRead(new ProjectPublicDatas().getPathReport() + file))
             {
                 ISheet sh = WorkbookFactory.Create(fs).GetSheetAt(0);
                 for (int r = 0; r <= sh.LastRowNum; r++)
                 {
                     IRow row = sh.GetRow(r);
-                    if (row == null) continue;
-                    string[] c = Enumerable.Range(0, 16).Select(i => row.GetCell(i) == null ? "" : row.GetCell(i).ToString()).ToArray();
-                    if (c.Any(x => x.Trim() == text)) return c;
+                    if (row != null) rows.Add(Enumerable.Range(0, 16).Select(i => row.GetCell(i) == null ? "" : row.GetCell(i).ToString()).ToArray());
                 }
             }
-            return null;
+            return rows;
+        }
+
+        // The report file's row holding text.
+        static string[] Row(string file, string text)
+        {
+            return Rows(file).FirstOrDefault(c => c.Any(x => x.Trim() == text));
         }
 
         static void Delete(string file) { File.Delete(new ProjectPublicDatas().getPathReport() + file); }
@@ -102,6 +107,14 @@ namespace MiriZa.Tests
             // B: life ended in budget year 2539: no depreciation this year, book value 1.
             string[] b = Row("p_report2_p.xls", "DT-B");
             Assert.Equal(new[] { "7300", "0", "36499", "1" }, new[] { b[11], b[12], b[13], b[14] });
+            // The closing row's sums stand under the columns they add up: L per year, M this year, N accumulated.
+            foreach (string file in new[] { "p_report1_p.xls", "p_report2_p.xls" })
+            {
+                List<string[]> rows = Rows(file);
+                string[] t = rows.Last(c => c[5].Trim() == "ยอดยกมา");
+                List<string[]> data = rows.Where(c => c[5].Trim().Length > 0 && int.TryParse(c[1], out _)).ToList();
+                for (int k = 11; k <= 13; k++) Assert.Equal(data.Sum(c => double.Parse(c[k])), double.Parse(t[k]), 2);
+            }
         }
 
         [Fact]

@@ -2397,10 +2397,10 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               ap.ToString().Trim(),
                                               au.ToString(),
-                                              aA.ToString().Trim()
+                                              aA.ToString().Trim(),
+                                              ""
                                               });
 
                                     i++;
@@ -2420,10 +2420,10 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               ap.ToString().Trim(),
                                               au.ToString(),
-                                              aA.ToString().Trim()
+                                              aA.ToString().Trim(),
+                                              ""
                                               });
                                     i++;
                                     aC = 0;
@@ -2481,10 +2481,10 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               aE.ToString().Trim(),
                                               "0.00",
-                                              eA.ToString().Trim()
+                                              eA.ToString().Trim(),
+                                              ""
                                               });
                                     xz++;
                                     aB++;
@@ -2503,10 +2503,10 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               aE.ToString().Trim(),
                                               "0.00",
-                                              eA.ToString().Trim()
+                                              eA.ToString().Trim(),
+                                              ""
                                               });
                                     xz++;
                                     aB = 0;
@@ -2530,10 +2530,9 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               ap.ToString().Trim(),
                                               au.ToString().Trim(),
-                                              aA.ToString().Trim() });
+                                              aA.ToString().Trim(), "" });
                                 xl3.CellsArray("B" + xz.ToString() + ":O" + xz.ToString(),
                                           new object[] {"",
                                               "",
@@ -2545,10 +2544,9 @@ namespace MiriZa
                                               "",
                                               "",
                                               "",
-                                              "",
                                               aE.ToString().Trim(),
                                               "0.00",
-                                              eA.ToString().Trim() });
+                                              eA.ToString().Trim(), "" });
                             }
                             f.AddValue(1);
 

@@ -78,7 +78,7 @@ namespace MiriZa
 		/// </summary>
 		public void AutoNumberRowsForGridView(DataGridView dataGridView)
 		{
-			if (dataGridView != null)
+			if (dataGridView != null && dataGridView.Rows.Count > 0)
 			{
 				for (int i = 0; i <= dataGridView.Rows.Count - 1; i++)
 				{
@@ -146,7 +146,7 @@ namespace MiriZa
 			frm_find_buy2 FindBuy = new frm_find_buy2();
 			FindBuy.SetDatas(3);
 			FindBuy.ShowDialog(this);
-			// Only the first id returned by the finder, Pid[0], is queried.
+			// The finder returns the ticked ids as one entry, Pid[0], joined by ','.
 			ArrayList Pid = FindBuy.getResult();
 			DataSet DS = new DataSet();
             if (Pid.Count > 0)//ถ้าผู้ใช้งานเลือกรายการใดรายการหนึ่ง
@@ -158,13 +158,13 @@ namespace MiriZa
                     // The price already includes VAT: Price + Price × Vat_Rate / 100. For example,
                     // 100 at a rate of 7 gives 107.00, and 4 units give a total of 428.00.
                     DS = DB.DataSetSelect("select a.*,b.dep_name from (select a.*,b.unit_name from (select a.CutPaid_No, 0 as item_no,a.Item,(a.Price+(a.Price*b.Vat_Rate/100)) as Price,a.Num,((a.Price+(a.Price*b.Vat_Rate/100))*a.Num) as Total,a.supp_id,b.dep_id,b.Act_Id,a.unit_id from mis.gf_buy_item a left join mis.gf_buy_head b on a.CutPaid_No=b.CutPaid_No where b.chk not in ('x','X') "+
-                        "   and b.PGI_ID like '213%'  and a.CutPaid_No  in ('"+Pid[0].ToString().Replace("'","''")+"')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id "+
+                        "   and b.PGI_ID like '213%'  and a.CutPaid_No  in ('"+Pid[0].ToString().Replace("'","''").Replace("'',''","','")+"')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id "+
                         "  order  by  a.CutPaid_No ");
                 }
                 else
                 {
                     DS = DB.DataSetSelect("select a.*,b.dep_name from (select a.*,b.unit_name from (select a.CutPaid_No, 0 as item_no,a.Item,(a.Price+(a.Price*b.Vat_Rate/100)) as Price,a.Num,((a.Price+(a.Price*b.Vat_Rate/100))*a.Num) as Total,a.supp_id,b.dep_id,b.Act_Id,a.unit_id from mis.gf_buy_item a left join mis.gf_buy_head b on a.CutPaid_No=b.CutPaid_No where b.chk not in ('x','X') "+
-                        "   and b.PGI_ID like '213%'  and  b.Dep_id ='"+LogonDatas.cUserDepartment.Replace("'","''")+"'  and a.CutPaid_No  in ('"+Pid[0].ToString().Replace("'","''")+"')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id "+
+                        "   and b.PGI_ID like '213%'  and  b.Dep_id ='"+LogonDatas.cUserDepartment.Replace("'","''")+"'  and a.CutPaid_No  in ('"+Pid[0].ToString().Replace("'","''").Replace("'',''","','")+"')) a left join mis.gf_Unit b on a.unit_id=b.unit_id ) a left join mis.Department b on a.dep_id=b.dep_id "+
                         "  order  by  a.CutPaid_No ");
                 }
             }
@@ -746,7 +746,7 @@ namespace MiriZa
 			{
 				DS = DB.DataSetSelect("select a.*,b.PGType_Name from (select a.*,b.PGType_Id from (select a.*,b.dep_name from (select a.*,b.unit_name,'"+LogonDatas.cUserDepartment.Replace("'","''")+"' as dep_id2 from "+
 					" (select b.VC_Name,b.VC_Dep,b.MT_Date,b.Chk as h_Chk,a.* from  "+
-					" (select * from mis.Meterial_Out_I where chk not in ('x','X') and MT_No in ('"+Pid[0].ToString().Replace("'","''")+"') ) a "+
+					" (select * from mis.Meterial_Out_I where chk not in ('x','X') and MT_No in ('"+Pid[0].ToString().Replace("'","''").Replace("'',''","','")+"') ) a "+
 					" left join mis.Meterial_Out_H  b on a.MT_No=b.MT_No where b.chk not in ('x','X') ) a "+
 					" left join mis.gf_Unit b on a.unit_id=b.unit_id) a "+
 					" left join mis.Department b on a.dep_id2=b.dep_id) a "+

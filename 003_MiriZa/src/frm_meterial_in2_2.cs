@@ -549,7 +549,7 @@ namespace MiriZa
         {
 
 
-            int ItemCount = 0;
+            int ItemCount = 1;
                 DB_MIS1 c = new DB_MIS1();
                 wr_GenSQLStatement gg = new wr_GenSQLStatement();
                 
