@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace MiriZa
@@ -10,7 +11,12 @@ namespace MiriZa
         static void Main()
         {
             Application.EnableVisualStyles();
+            // Forms shown with ShowDialog and never disposed are disposed here, after the loop,
+            // instead of by Mono's finalizer at exit, which may free their images first.
+            HashSet<Form> opened = new HashSet<Form>();
+            Application.Idle += delegate { foreach (Form f in Application.OpenForms) opened.Add(f); };
             Application.Run(new frm_login());
+            foreach (Form f in opened) if (!f.IsDisposed) f.Dispose();
         }
     }
 }
