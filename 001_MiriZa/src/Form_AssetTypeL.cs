@@ -53,9 +53,9 @@ namespace MiriZa
             // nset 0 means add; any other value means edit. Edit locks class, type and id so the
             // update keys cannot change.
             nSET = nset;
-            cbb_AssetClass.Enabled = false;
-            cbb_AssetType.Enabled = false;
-            txt_AssetType_Id.ReadOnly = true;
+            cbb_AssetClass.Enabled = nset == 0;
+            cbb_AssetType.Enabled = nset == 0;
+            txt_AssetType_Id.ReadOnly = nset != 0;
 
             // Fills the class list before setValue selects the stored class. Form_AssetType_Load
             // then skips reloading because the items already exist.
