@@ -387,6 +387,26 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void Issue_report_keeps_the_issues_of_two_lines_received_the_same_day_under_their_own_line()
+        {
+            ReportData();
+            Stock("CT610002", 1, "ปากกา (CT)", 10, 2, 5, "2561-01-10");
+            Db.Exec("insert into mis.Meterial_Out_H (MT_No,MT_Date,VC_Name,VC_Dep,Use_Location,Regist_User,Chk) values ('CT-MO04','2561-02-15','มานี มีนา','งานพัสดุ',' ','gf001',' ');"
+                + " insert into mis.Meterial_Out_I (MT_No,MT_Count,CutPaid_No,Item_Count,Item,NumL,Price,Total,Unit_id,dep_id,Chk) values ('CT-MO04',1,'CT610002',1,'ปากกา (CT)',2,5,10,'CT1','01000',' ')");
+            File.Delete(Report("Report_Meterial_Out1_p.xls"));
+            Form_Report_Meterial_Out f = new Form_Report_Meterial_Out();
+            f.SetDatas("1");
+            f.Show();
+            Run(() => Ui.Click(f, "btn_report_Click"));
+            ISheet s = WorkbookFactory.Create(new MemoryStream(File.ReadAllBytes(Report("Report_Meterial_Out1_p.xls")))).GetSheetAt(0);
+            Assert.Equal("10 ม.ค. 61|แฟ้ม (CT)|20|15| | ", Line(s, 5, 1, 2, 3, 4, 5, 6));
+            Assert.Equal("||1 มี.ค. 61|3|45|สุดา ดี", Line(s, 7, 1, 2, 3, 4, 5, 6));
+            Assert.Equal("10 ม.ค. 61|ปากกา (CT)|10|5| | ", Line(s, 8, 1, 2, 3, 4, 5, 6));
+            Assert.Equal("||15 ก.พ. 61|2|10|มานี มีนา", Line(s, 9, 1, 2, 3, 4, 5, 6));
+            f.Close();
+        }
+
+        [Fact]
         public void J41_register_card_fills_the_word_card_with_the_running_balance()
         {
             ReportData();

@@ -241,9 +241,9 @@ namespace MiriZa
             
             cmd = cmd + "where a.chk not in ('x','X')  " + cWh;
 
-            // Ordering by Date_Save then MT_Date keeps all rows of one received line together,
-            // which the cChk grouping in the fill loop depends on.
-            cmd = cmd + ") c order by c.Date_Save,c.MT_Date ";
+            // Ordering by Date_Save, then the received line key, then MT_Date keeps all rows of one
+            // received line together, which the cChk grouping in the fill loop depends on.
+            cmd = cmd + ") c order by c.Date_Save,c.CutPaid_No,c.Item_Count,c.dep_id,c.MT_Date ";
 
             DB_MIS1 db = new DB_MIS1();
 
