@@ -118,6 +118,24 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void An_asset_registered_before_16_October_books_nothing_in_the_year_after_its_life()
+        {
+            Arrange();
+            Db.Exec("update mis.Asset1 set Regist_Date='2534-10-05' where Asset_Id='DT-B'");
+            Delete("p_report1_p.xls"); Delete("p_report2_p.xls");
+            Frm_Asset f = new Frm_Asset();
+            f.Show();
+            Ui.Get<MaskedTextBox>(f, "Mtb_Date_Calculated").Text = "30/09/2540";
+            Ui.Get<CheckBox>(f, "chk_Dep_All").Checked = true;
+            Ui.Get<CheckedListBox>(f, "clb_Budget_Type_Id").SetItemChecked(1, true);
+            Ui.Run(() => Ui.Click(f, "btn_report_Click"));
+            f.Dispose();
+            // 05/10/2534 for 5 years: twelve months in each budget year 2535 to 2539, none in 2540.
+            string[] b = Row("p_report2_p.xls", "DT-B");
+            Assert.Equal(new[] { "7300", "0", "36499", "1" }, new[] { b[11], b[12], b[13], b[14] });
+        }
+
+        [Fact]
         public void J22_run_writes_AssetCal1_rows_and_the_assets_VD_columns()
         {
             Arrange();

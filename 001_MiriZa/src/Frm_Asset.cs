@@ -1056,7 +1056,7 @@ namespace MiriZa
                                 }
                                 if ((int.Parse(ax[1]) == 10 && int.Parse(ax[2]) < 16))
                                 {
-                                    m2_bf = 12;
+                                    m2_bf = 0;
                                     m1_bf = (double.Parse(ds.Tables[0].Rows[r]["Max_Age"].ToString())) * 12;
                                 }
 
@@ -1394,6 +1394,8 @@ namespace MiriZa
             {
                 frm_progress1 f = new frm_progress1();
                 f.Show();
+                try
+                {
                 f.SetValue(1);
 
                 string[] ax;
@@ -2198,7 +2200,7 @@ namespace MiriZa
                             }
                             if ((int.Parse(ax[1]) == 10 && int.Parse(ax[2]) < 16))
                             {
-                                m2_bf = 12;
+                                m2_bf = 0;
                                 m1_bf = (double.Parse(ds.Tables[0].Rows[r]["Max_Age"].ToString())) * 12;
                             }
 
@@ -2568,8 +2570,12 @@ namespace MiriZa
 
                 }
                 f.SetValue(100);
-                f.Close();
-                f.Dispose();
+                }
+                finally
+                {
+                    f.Close();
+                    f.Dispose();
+                }
             }
         }
 
@@ -2582,9 +2588,15 @@ namespace MiriZa
             btn_report.Enabled = false;
             // dtAsset is rebuilt empty here, so rows from the previous report are not printed
             // again.
-            GenDataTable();
-            Print2();
-            btn_report.Enabled = true;
+            try
+            {
+                GenDataTable();
+                Print2();
+            }
+            finally
+            {
+                btn_report.Enabled = true;
+            }
          
         }
 
