@@ -1082,6 +1082,7 @@ namespace MiriZa
                     frm_progress1 _frm_progress = new frm_progress1();
                     _frm_progress.Show();
                     msExcel excel = new msExcel();
+                    File.SetAttributes(@"C:\MiriZa\Reports\p_report3_p.xls", FileAttributes.Normal);
                     File.Copy(@"C:\MiriZa\Reports\p_report3.xls", @"C:\MiriZa\Reports\p_report3_p.xls", true);
                     excel.Open(@"C:\MiriZa\Reports\p_report3_p.xls", "Sheet1", false);
                     // The heading goes into cell A1 once. The asset rows start at row 3, below the
