@@ -934,7 +934,15 @@ namespace MiriZa
 						// The template is copied over the working file on each run, so the
 						// template itself is never written to. The overwrite flag lets a run
 						// replace the previous output.
-						File.Copy("C:\\MiriZa\\Reports\\p_report3.xls", "C:\\MiriZa\\Reports\\p_report3_p.xls", true);
+						try
+						{
+							File.Copy("C:\\MiriZa\\Reports\\p_report3.xls", "C:\\MiriZa\\Reports\\p_report3_p.xls", true);
+						}
+						catch(IOException)
+						{
+							MessageBox.Show("ไฟล์รายงานเปิดอยู่ กรุณาปิดไฟล์ก่อน");
+							return;
+						}
 						excelApp.Open("C:\\MiriZa\\Reports\\p_report3_p.xls", "Sheet1", false);
 
 						for(int Row_data = 0 ; Row_data< ds.Tables[0].Rows.Count ; Row_data++)
