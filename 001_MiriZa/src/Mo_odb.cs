@@ -66,8 +66,7 @@ namespace MiriZa
             for (int i = 0; i < this.SqlField.Count; i++)
             {
                 objArray = (object[])this.SqlField[i];
-                // The last pair closes both lists; the trailing semicolon separates statements
-                // once the queue is joined.
+                // The last pair closes both lists and ends the statement with a semicolon.
                 if (i != (this.SqlField.Count - 1))
                 {
                     str = str + objArray[0]?.ToString() + ",";
@@ -158,24 +157,22 @@ namespace MiriZa
         }
 
         /// <summary>
-        /// All queued statements are joined into one command text, so they commit or roll back
-        /// together.
+        /// All queued statements run one by one inside a single transaction, so they commit or
+        /// roll back together.
         /// </summary>
         private bool ExecuteQuery(ArrayList _sql)
         {
             bool flag = false;
-            string cmdText = "";
-            for (int i = 0; i < _sql.Count; i++)
-            {
-                cmdText = cmdText + _sql[i].ToString();
-            }
             this.Connect();
             OleDbTransaction transaction = this.con.BeginTransaction();
             try
             {
-                this.cmd = new OleDbCommand(cmdText, this.con);
-                this.cmd.Transaction = transaction;
-                this.cmd.ExecuteNonQuery();
+                for (int i = 0; i < _sql.Count; i++)
+                {
+                    this.cmd = new OleDbCommand(_sql[i].ToString(), this.con);
+                    this.cmd.Transaction = transaction;
+                    this.cmd.ExecuteNonQuery();
+                }
                 transaction.Commit();
                 flag = true;
             }
