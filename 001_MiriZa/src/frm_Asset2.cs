@@ -1149,9 +1149,8 @@ namespace MiriZa
                             string cDepartment = ds.Tables[0].Rows[i]["Dep_Name"].ToString().Trim();
                             if (cDepartment.Trim() == "") { cDepartment = "สถาบันตัวอย่าง"; }
                             // Parsed from the same text that is written to column 5, using the
-                            // current culture for both. A null price gives an empty string, and
-                            // Double.Parse throws FormatException on it.
-                            nTotalSum = nTotalSum + Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());                            
+                            // current culture for both. A null price adds nothing to the total.
+                            nTotalSum = nTotalSum + (ds.Tables[0].Rows[i]["Asset_Price"] == DBNull.Value ? 0 : Double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString()));
                             iii = i + 1;
                             // Expects the Regist_Date text in year-month-day form separated by
                             // '-'. Text that splits into fewer than three parts makes the cD[2]
