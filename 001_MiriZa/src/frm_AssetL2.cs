@@ -544,10 +544,9 @@ namespace MiriZa
         }
 
         /// <summary>
-        /// Matches only on the first character of each "Id,Name" entry against the full budget id.
-        /// So only a one-character id can match, and the first entry with that leading character
-        /// wins. The return value is the whole "Id,Name" text, or a single space when nothing
-        /// matches.
+        /// Matches the id before the first comma of each "Id,Name" entry against the full budget id.
+        /// The first entry with that id wins. The return value is the whole "Id,Name" text, or a
+        /// single space when nothing matches.
         /// </summary>
         private string getBJ(string cId, string[] aBJx)
         {
@@ -557,7 +556,7 @@ namespace MiriZa
             for (int k = 0; k < aBJx.Length; k++)
             {
 
-                if (aBJx[k].Substring(0, 1) == cId)
+                if (aBJx[k].Split(',')[0].Trim() == cId)
                 {
                     s1 = aBJx[k];
                     break;
