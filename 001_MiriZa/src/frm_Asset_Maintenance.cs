@@ -293,9 +293,16 @@ namespace MiriZa
                 MessageBox.Show(this, "คุณใส่วันที่ตามเอกสารไม่ถูกต้องครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if (cbb_Dep_Id.Text.Trim().Length == 0)
+            else if (cbb_Dep_Id.Text.Trim().Length == 0 || cbb_Dep_Id.Text.Length < 6)
             {
                 MessageBox.Show(this, "กรุณาเลือกหน่วยงานหลักก่อนครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            double chkAmount;
+            if (!double.TryParse(this.txt_Maint_Amount.Text, out chkAmount) || !double.TryParse(this.txt_Asset_Amount.Text, out chkAmount))
+            {
+                MessageBox.Show(this, "กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
