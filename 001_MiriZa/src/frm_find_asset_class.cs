@@ -192,7 +192,9 @@ namespace MiriZa
 					frm.LoadDetail(this.lv_result.SelectedItems[0].SubItems[0].Text,this.lv_result.SelectedItems[0].SubItems[1].Text);
 					frm.Text = "แก้ไขข้อมูลประเภทสินทรัพย์";
 					frm.ShowDialog();
+					this.lv_result.SelectedIndexChanged -= new System.EventHandler(this.lv_result_SelectedIndexChanged);
 					this.lv_result.Items.Clear();
+					this.lv_result.SelectedIndexChanged += new System.EventHandler(this.lv_result_SelectedIndexChanged);
 				}
 				else
 				{
