@@ -53,6 +53,7 @@ namespace MiriZa
                 }
                 if (MessageBox.Show(this, "คุณแน่ใจแล้วหรือที่จะยกเลิกข้อมูลนี้", "แจ้งเตือน", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
+                    this.aSQL.Clear();
                     str2 = "update  mis.Meterial_Out_H  set  Chk = 'x' ,Delete_User ='" + LogonDatas.cUserId + "'  ,Delete_Date ='" + this.ChkDate(str) + "' where  MT_No ='" + SqlText(item.SubItems[0].Text.Trim()) + "' ";
                     this.aSQL.Add(str2);
                     if (this.aSQL.Count > 0)
@@ -328,7 +329,7 @@ namespace MiriZa
                 text1 = text1 + "b.CutPaid_No  like '%" + SqlText(kw) + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or ";
                 text1 = text1 + "a.VC_Name like '%" + SqlText(kw) + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or ";
                 text1 = text1 + "a.VC_Dep like '%" + SqlText(kw) + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or ";
-                text1 = text1 + "a.MT_Date like '%" + SqlText(this.ChkDate(kw)) + "%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
+                text1 = text1 + (this.ChkDate(kw).Length > 0 ? "a.MT_Date like '%" + SqlText(this.ChkDate(kw)) + "%'" : "1 = 0") + "  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
             }
             else
             {
