@@ -497,7 +497,7 @@ namespace MiriZa
 							}//end if
 						}//end try
 						catch
-						{}
+						{ throw; }
 					}//end if
 					else if(Convert.ToInt32(nCol[0].ToString())==7)//ประเภทวัสดุ
 					{
@@ -884,7 +884,7 @@ namespace MiriZa
 					}//end if
 					// A single space counts as empty after Trim. This is why the " " placeholder
 					// written for purchase-order rows forces a type to be chosen before saving.
-					if(dataGridView1.Rows[i].Cells[7].Value.ToString().Trim().Length==0)
+					if(dataGridView1.Rows[i].Cells[7].Value.ToString().Trim().Length<6)
 					{
 						MessageBox.Show(this,"คุณยังใส่ประเภทวัสดุไม่ครบครับ!","แจ้งเตือน");
 						return;
