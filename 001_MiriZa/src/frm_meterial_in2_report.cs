@@ -272,7 +272,8 @@ namespace MiriZa
                     }
                     else
                     {
-                        _excel.Cells(2, 1, "หน่วยงาน " + dtt.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() +" สถาบันตัวอย่าง");
+                        if (!cb_ChekAll.Checked)
+                            _excel.Cells(2, 1, "หน่วยงาน " + dtt.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() +" สถาบันตัวอย่าง");
                         _excel.Cells(3, 1, "ตั้งแต่วันที่ 01 ตุลาคม " + prev_1 + " ถึง 30 กันยายน " + prev_2);
                     }
                     double inc_Num = 0, inc_Total = 0, inc_Price = 0;
