@@ -288,6 +288,7 @@ namespace MiriZa
 				// Any parse failure in the block above lands here, and the grand total below is
 				// still recomputed.
 				MessageBox.Show(this, "กรอกข้อมูลเป็นตัวเลข หรือจำนวนเต็มครับ", "แจ้งเตือน");
+				dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[int.Parse(nCol[0].ToString())].Value = aData[0].ToString();
 			}
 			if (dataGridView1.Rows.Count > 0)
 			{
