@@ -1054,6 +1054,7 @@ namespace MiriZa
 					txt_guarantee_detail.Text = Ds.Tables[0].Rows[0]["Guarantee_Detail"].ToString();
 					txt_old_id.Text = Ds.Tables[0].Rows[0]["Old_Id"].ToString();
 					txt_asset_lot.Text = Ds.Tables[0].Rows[0]["CutPaid_No"].ToString();
+					this.cTest = 1;
 					try
 					{
 						string[] Dsplit = Ds.Tables[0].Rows[0]["Regist_Date"].ToString().Split(new char[]{'-'});
