@@ -344,12 +344,14 @@ namespace MiriZa
                         }
 
                         txt_post_time.Text = ds1.Tables[0].Rows[0]["Post_Time"].ToString();
-                        // Unlike the three dates above, this split is not length-checked. A value
-                        // with fewer than three parts throws, the empty catch swallows it, and the
-                        // box keeps its previous text. It stays last in the try so every other
-                        // field is already filled when that happens.
+                        // As with the three dates above, a value with fewer than three parts
+                        // empties the box.
                         string[] cDate = ds1.Tables[0].Rows[0]["Guarantee_End_Date"].ToString().Split('-');
-                        txt_guarantee_end_date.Text = cDate[2] + "/" + cDate[1] + "/" + cDate[0];
+                        if (cDate.Length >= 3){
+                            txt_guarantee_end_date.Text = cDate[2] + "/" + cDate[1] + "/" + cDate[0];
+                        }else{
+                            txt_guarantee_end_date.Text = "";
+                        }
                     }catch{}
 
                 }
@@ -403,8 +405,8 @@ namespace MiriZa
 
         private void btn_save_Click(object sender, System.EventArgs e)
         {
-            // The guarantee date and fund are not checked here, but the statement built below
-            // requires both.
+            // The guarantee date needs three '/'-separated parts and the fund a selection, since
+            // the statement built below requires both.
             if (txt_actor_name.Text.Trim().Length <= 0 
                 || txt_asset_detail.Text.Trim().Length <= 0 
                 || txt_asset_name.Text.Trim().Length <= 0 
@@ -417,6 +419,8 @@ namespace MiriZa
                 || cbb_asclass_id.Text.Trim().Length  <= 0 
                 || cbb_budget_id.Text.Trim().Length  <= 0 
                 || cbb_dep_id.Text.Trim().Length  <= 0 
+                || txt_guarantee_end_date.Text.Trim().Split('/').Length < 3
+                || cbb_fund_id.Text.Length < 4
                 || cbb_used_status.Text.Length <= 0 )
             {
                 MessageBox.Show("กรอกข้อมูลไม่ครบครับ","รายการแจ้งเตือน");
