@@ -339,6 +339,15 @@ namespace MiriZa
 		}
 		private void btn_save_Click(object sender, System.EventArgs e)
 		{
+			if (txt_regist_date.Text.Trim().Length > 0)
+			{
+				ThaiDate vTD=new ThaiDate();
+				if (!vTD.CheckThaiDate(txt_regist_date.Text))
+				{
+					MessageBox.Show(this,"คุณใส่วันที่ลงทะเบียนไม่ถูกต้องครับ","แจ้งเตือน",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					return;
+				}
+			}
 			if (txt_refer_date.Text.Trim().Length > 0)
 			{
 				ThaiDate vTD=new ThaiDate();
