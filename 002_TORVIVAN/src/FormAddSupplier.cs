@@ -630,6 +630,10 @@ namespace TORVIVAN
 								listItem.Enabled = true;
 							}
 						}
+						else
+						{
+							lOK = true;
+						}
 					}
 				}
 			}
