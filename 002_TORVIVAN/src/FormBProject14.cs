@@ -1825,7 +1825,7 @@ namespace TORVIVAN
 				// by " 12,500.- บาท" gives "12500" once commas and ".-" are removed.
 				nex				= source.IndexOf("บาท",i + 19);
 			}
-			if(i > -1 && nex > i -2)
+			if(i > -1 && nex > -1)
 			{
 				cLastNum		= source.Substring(i + 19,nex - i - 19); 
 				cLastNum		= cLastNum.Replace(",","");
