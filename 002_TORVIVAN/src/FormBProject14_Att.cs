@@ -321,10 +321,12 @@ namespace TORVIVAN
 									nLen = fs.Read(Buff,0,(int)nLenRead);
 									if (nLen > 0)
 									{
-										sRes = wrs.putFile(remF1,nIndex,0,Buff,remF)+" "+nIndex.ToString();
+										string sReply = ("" + wrs.putFile(remF1,nIndex,0,Buff,remF)).Trim();
+										sRes = (sReply.Length > 0 ? sReply : "1")+" "+nIndex.ToString();
 										// A reply starting with "0" means the chunk was accepted.
-										// Any other first character stops the loop. The offset is
-										// appended only to the result text.
+										// Any other first character stops the loop. An empty reply
+										// is recorded as "1". The offset is appended only to the
+										// result text.
 										if (sRes.Trim().Substring(0,1) != "0")
 										{
 											break;
