@@ -594,7 +594,7 @@ namespace TORVIVAN
             "b.ProjectType_id, b.Dep_id, b.Strategic_id, b.Tactic_id "+
             "FROM mis.ProjectACT a LEFT OUTER JOIN mis.ProjectJobs b ON a.Project_id = b.Project_id "+
             "WHERE b.chk not in ('x','X') and (NOT (b.Project_name IS NULL)) "+
-            "ORDER BY b.ProjectType_id, b.Dep_id, a.Project_id, a.Act_no");
+            "ORDER BY b.PlanType_id, b.PlanSubType_id, b.ProjectType_id, b.Dep_id, a.Project_id, a.Act_no");
 
             DataSet dsD = dbLANDANEX.DataSetSelect("select Dep_Id,Dep_Name from mis.Department order by Dep_Id");
             DataSet dsP = dbLANDANEX.DataSetSelect("select * from mis.PlanType order by PlanType_Id");
