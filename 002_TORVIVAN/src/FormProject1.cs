@@ -929,7 +929,7 @@ namespace TORVIVAN
 				for ( i=0;i<listItem2.Items.Count;i++)
 				{
 					if (listItem2.Items[i].SubItems[0].Text.Substring(0,2)==alret[0].ToString().Substring(0,2) 
-						&& listItem2.Items[i].SubItems[1].Text.Substring(0,1)==alret[2].ToString().Substring(0,1) )
+						&& listItem2.Items[i].SubItems[1].Text.Substring(0,1)==alret[1].ToString().Substring(0,1) )
 					{
 						liOk = true;
 						break;
@@ -1190,6 +1190,7 @@ namespace TORVIVAN
 			EnableAllControl();
 			cEditStt = "1" ;
 			LoadKPI();
+			LoadDepartmentName(cUserDep);
 		}
 
 		private void bt_cancel_Click(object sender, System.EventArgs e)
@@ -1449,6 +1450,8 @@ namespace TORVIVAN
 			if (aKeyIndex[0].ToString().Trim().Length <= 0) { gRet = false; };
 			if (aKeyIndex[1].ToString().Trim().Length <= 0) { gRet = false; };
 			if (aKeyIndex[2].ToString().Trim().Length <= 0) { gRet = false; };
+			if (kpi_id.Text.Length < 4) { gRet = false; };
+			if (tactic_id.Text.Length < 4) { gRet = false; };
 			return gRet;
 		}
 
