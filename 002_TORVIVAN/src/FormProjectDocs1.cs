@@ -471,10 +471,19 @@ namespace TORVIVAN
 		{
 			bool upd_success=false;
 			if(cFileName.Text.Trim().Length<=0||docs_name.Text.Trim().Length<=0||docs_detail.Text.Trim().Length<=0||proj_no.Text.Trim().Length<10) return;
-			System.IO.FileStream myFS = new System.IO.FileStream(cFileName.Text,System.IO.FileMode.Open,System.IO.FileAccess.Read);
-			Byte[] cData = new Byte[myFS.Length];
-			myFS.Read(cData,0,(int)myFS.Length);
-			myFS.Close();
+			Byte[] cData;
+			try
+			{
+				System.IO.FileStream myFS = new System.IO.FileStream(cFileName.Text,System.IO.FileMode.Open,System.IO.FileAccess.Read);
+				cData = new Byte[myFS.Length];
+				myFS.Read(cData,0,(int)myFS.Length);
+				myFS.Close();
+			}
+			catch
+			{
+				new ErrorBox(this,"ไม่สามารถอ่านไฟล์ข้อมูลได้");
+				return;
+			}
 			String cDocs_FileName = System.IO.Path.GetFileName(cFileName.Text);
 			ArrayList SendList;
 			String ReturnValue;
