@@ -421,7 +421,11 @@ namespace TORVIVAN
 				array_rep.Add("<td align=center>"+ds_item.Tables[0].Rows[i]["Result_Count"].ToString().Trim()+" "+ ds_item.Tables[0].Rows[i]["Result_Unit"].ToString().Trim() +"</td>");
 				array_rep.Add("<td align=center>&nbsp;</td><td>&nbsp;</td><td>&nbsp;</td><td>&nbsp;</td>");
 				array_rep.Add("</tr>");
-				d_amt=d_amt+Double.Parse(ds_item.Tables[0].Rows[i]["Budget_Amount"].ToString().Trim());
+				string cBudget=ds_item.Tables[0].Rows[i]["Budget_Amount"].ToString().Trim();
+				if(cBudget.Length>0)
+				{
+					d_amt=d_amt+Double.Parse(cBudget);
+				}
 			}
 			if(i<5)
 			{
