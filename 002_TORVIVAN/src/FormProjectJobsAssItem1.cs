@@ -682,7 +682,7 @@ public class FormProjectJobsAssItem1 : System.Windows.Forms.Form
 		  if (listItem1.Items[i].SubItems[3].Text.Trim().Length > 0) 
 		  {
 			if (listItem1.Items[i].SubItems[4].Text.Trim().Length != 10 
-			  && !listItem1.Items[i].SubItems[4].Text.Trim().Equals("-")) 
+			  || listItem1.Items[i].SubItems[4].Text.Trim().Equals("-")) 
 			{
 			  att = save_attFile(listItem1.Items[i].SubItems[3].Text.Trim());
 			  if (att.Count > 0) 
@@ -809,7 +809,7 @@ public class FormProjectJobsAssItem1 : System.Windows.Forms.Form
 	  web.Add("<table border=0 width=100%>");
 	  web.Add("<tr><td align=center>"
 		+ "แบบฟอร์มรายงานผลการดำเนินงานโครงการของแผนปฏิบัติการประจำปี"
-		+ "งบประมาณพ.ศ. 2549" 
+		+ "งบประมาณพ.ศ. " + cBudgetYear 
 		+ "</td></tr>");
 	  web.Add("<tr><td align=right>");
 	  web.Add("<table border=1 width=40%><tr><td>");
