@@ -652,13 +652,13 @@ namespace TORVIVAN
 						// tables, and the first table found decides which kind of line building
 						// runs below.
 						ds1=DB1.DataSetSelect("select * from mis.gf_Buy_Head where CutPaid_No='"+SqlText(PaidNo)+"'");
-						// Only the count of tables is tested, not the rows, so a query that
-						// returns an empty table still stops the search at this type.
-						if(!(ds1.Tables.Count>0))
+						// A table is taken only when its query returns at least one row, so an
+						// empty result moves the search on to the next type.
+						if(!(ds1.Tables.Count>0 && ds1.Tables[0].Rows.Count>0))
 						{
 							nclass=2;	//**Type 2*****
 							ds1=DB1.DataSetSelect("select * from mis.gf_Buy2_Head where CutPaid_No='"+SqlText(PaidNo)+"'");
-							if(!(ds1.Tables.Count>0))
+							if(!(ds1.Tables.Count>0 && ds1.Tables[0].Rows.Count>0))
 							{
 								nclass=3;	//**Type 3*****
 								ds1=DB1.DataSetSelect("select * from mis.gf_Buy3_Head where CutPaid_No='"+SqlText(PaidNo)+"'");
