@@ -1322,7 +1322,7 @@ namespace TORVIVAN
 						ListViewItem li = listView1.Items[rec1];
 						doc.Tables[1].Cell(rec,1).Range.Text = li.SubItems[0].Text.Trim();
 						doc.Tables[1].Cell(rec,2).Range.Text = li.SubItems[2].Text.Trim();
-						doc.Tables[1].Cell(rec,3).Range.Text = new Val(li.SubItems[4].Text.Trim()).getDoubleString();
+						doc.Tables[1].Cell(rec,3).Range.Text = new Val(li.SubItems[3].Text.Trim()).getDoubleString();
 						doc.Tables[1].Cell(rec,4).Range.Text = new Val(li.SubItems[4].Text.Trim()).getDoubleString();
 						String ax = "";
 						if(!li.SubItems[7].Text.Trim().Equals("-"))
