@@ -154,7 +154,7 @@ namespace MiriZa
                     aSQL.Add(cQuery);
                     if (aSQL.Count > 0)
                     {
-                        cQuery = "update   mis.VCAdvance1_Head  set  Ret1_Amount  = Ret1_Amount -" + double.Parse(dataGridView1.SelectedRows[0].Cells[3].Value.ToString().Trim()).ToString() + " where  Refer_No ='" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString().Trim().Replace("'", "''") + "'";
+                        cQuery = "update   mis.VCAdvance1_Head  set  Ret1_Amount  = Ret1_Amount -" + double.Parse(dataGridView1.SelectedRows[0].Cells[3].Value.ToString().Trim()).ToString() + " where  Refer_No ='" + dataGridView1.SelectedRows[0].Cells[0].Value.ToString().Trim().Replace("'", "''") + "'  and  Advance_No ='" + dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Trim().Replace("'", "''") + "'";
                         aSQL.Add(cQuery);
                         if (aSQL.Count > 1)
                         {
