@@ -191,7 +191,7 @@ namespace MiriZa
                     cSql = "insert  into  mis.VCAdvance1_Return  (Refer_No,Advance_No,Return_Date,Bill_No,Return_Amount,ReferB_No,VC_No,ReferB_Count,User_Id,Chk)";
                     // double.Parse reads the comma-formatted text left by the Leave handler,
                     // because its default style allows thousands separators.
-                    cSql = cSql + " values  ('" + SqlText(txt_refer_no.Text.Trim()) + "','" + SqlText(txt_advance_no.Text.Trim()) + "','" + SqlText(ChkDate(txt_return_date.Text.Trim())) + "','" + SqlText(txt_bill_no.Text.Trim()) + "'," + double.Parse(txt_return_amount.Text) + ",'-',' ',0,'" + SqlText(LogonDatas.cUserId) + "',' ')";
+                    cSql = cSql + " select  '" + SqlText(txt_refer_no.Text.Trim()) + "','" + SqlText(txt_advance_no.Text.Trim()) + "','" + SqlText(ChkDate(txt_return_date.Text.Trim())) + "','" + SqlText(txt_bill_no.Text.Trim()) + "'," + double.Parse(txt_return_amount.Text) + ",'-',' ',0,'" + SqlText(LogonDatas.cUserId) + "',' '  from  mis.VCAdvance1_Head  where  Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  and (Paid_Amount -Ret1_Amount-Ret2_Amount-Ret3_Amount -" + double.Parse(txt_return_amount.Text) + ")>=0 ";
                     aSQL.Add(cSql);
                     if (aSQL.Count > 0)
                     {
@@ -220,11 +220,11 @@ namespace MiriZa
                 // Ret1 400, then 400 + 500 = 900.
                 if (Set == 1)
                 {
-                    cSql = "update   mis.VCAdvance1_Return  set  Return_Amount  = " + double.Parse(txt_return_amount.Text) + " ,Return_Date ='" + SqlText(ChkDate(txt_return_date.Text.Trim())) + "'   where  Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  and  Bill_No ='" + SqlText(txt_bill_no.Text.Trim()) + "'";
+                    cSql = "update   mis.VCAdvance1_Return  set  Return_Amount  = " + double.Parse(txt_return_amount.Text) + " ,Return_Date ='" + SqlText(ChkDate(txt_return_date.Text.Trim())) + "'   where  Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  and  Bill_No ='" + SqlText(txt_bill_no.Text.Trim()) + "'  and exists (select 1 from mis.VCAdvance1_Head where Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  and (Paid_Amount -Ret1_Amount-Ret2_Amount-Ret3_Amount +" + cReturn_Amount + " -" + double.Parse(txt_return_amount.Text) + ")>=0) ";
                     aSQL.Add(cSql);
                     if (aSQL.Count > 0)
                     {
-                        cSql = "update   mis.VCAdvance1_Head  set  Ret1_Amount  = Ret1_Amount -" + cReturn_Amount + " where  Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  ";
+                        cSql = "update   mis.VCAdvance1_Head  set  Ret1_Amount  = Ret1_Amount -" + cReturn_Amount + " where  Refer_No ='" + SqlText(txt_refer_no.Text.Trim()) + "'  and (Paid_Amount -Ret1_Amount-Ret2_Amount-Ret3_Amount +" + cReturn_Amount + " -" + double.Parse(txt_return_amount.Text) + ")>=0 ";
                         aSQL.Add(cSql);
                         if (aSQL.Count > 1)
                         {
