@@ -122,7 +122,15 @@ namespace MiriZa
             string SourceXlsPath = ""; string TargetXlsPath = "";
             SourceXlsPath = @"C:\ZENMEZO\Reports\Book1.xls";
             TargetXlsPath = @"C:\ZENMEZO\Reports\Book1_p.xls";
-            System.IO.File.Copy(SourceXlsPath, TargetXlsPath, true);
+            try
+            {
+                System.IO.File.Copy(SourceXlsPath, TargetXlsPath, true);
+            }
+            catch (System.IO.IOException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             DataXls.Open(TargetXlsPath, "Sheet1", false);
 
