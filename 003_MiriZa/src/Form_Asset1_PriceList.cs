@@ -188,6 +188,11 @@ namespace MiriZa
             
             if (nSet == 0)
             {
+                if (cASTypeID.Trim().Length == 0)
+                {
+                    MessageBox.Show(this, "ไม่สามารถทำการบันทึกได้ !", "ผิดพลาด", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
+                }
                 sql.AddField("ASType_Id"          , cASTypeID);
                 // Parsing throws on text that is not a number, so a bad price ends Save with an
                 // exception instead of the error message.
