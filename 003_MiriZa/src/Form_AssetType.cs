@@ -81,13 +81,15 @@ namespace MiriZa
         {
             DB_MIS1 db = new DB_MIS1();
             wr_GenSQLStatement wg = new wr_GenSQLStatement();
+            if (txt_No1.Text.Trim().Length == 0) { txt_No1.Text = "0"; }
             if(nSET==0)
             {
                 wg.AddField("ASType_Id", txt_AssetType_Id.Text.Trim());
                 wg.AddField("ASType_Name", txt_AssetType_Name.Text.Trim());
                 wg.createInsert("mis.AssetType");
                 wg.AddField("BYear", "2569");
-                // Throws if no class is selected, since IndexOf returns -1.
+                // Without a selected class Save stops and focus returns to the class list.
+                if (cbb_AssetClass.Text.IndexOf(',') < 0) { this.ActiveControl = cbb_AssetClass; return; }
                 wg.AddField("ASClass_Id",cbb_AssetClass.Text.Substring(0,cbb_AssetClass.Text.IndexOf(',')));
                 wg.AddField("ASType_Id", txt_AssetType_Id.Text.Trim());
                 wg.AddField("No1", txt_No1.Text);
@@ -135,9 +137,9 @@ namespace MiriZa
         {
             // Only digits and control keys pass, so backspace still works.
             if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar)){ e.Handled = true; }
-            // An emptied box is refilled with "0" on the next key press, so No1 is never saved
-            // blank through typing.
-            if (txt_No1.Text.Trim().Length == 0) { txt_No1.Text = "0"; }
+            // An emptied box is refilled with "0" on the next non-digit key press, and Save
+            // writes "0" for a blank box.
+            if (txt_No1.Text.Trim().Length == 0 && !char.IsNumber(e.KeyChar)) { txt_No1.Text = "0"; }
         }
 
         private void Form_AssetType_Load(object sender, EventArgs e)
@@ -213,13 +215,12 @@ namespace MiriZa
                                 string[] c4 = cb.Items[i].ToString().Split(new char[] { '.' });
                                 if (c4.Length > 2)
                                 {
-                                    // With three or more dot parts, the whole second part is
-                                    // parsed, and int.Parse throws if it holds anything but
-                                    // digits.
-                                    if (int.Parse(c4[1 ].Substring(0, c4[ 1 ].Length)) >= c)
+                                    // With three or more dot parts, the second part is parsed up
+                                    // to any comma.
+                                    if (int.Parse(c4[1].Split(',')[0]) >= c)
                                     {
-                                        c = int.Parse(c4[1].Substring(0, c4[1].Length));
-                                        c2 = c4[1 ].Substring(0, c4[1 ].Length).Trim().Length;
+                                        c = int.Parse(c4[1].Split(',')[0]);
+                                        c2 = c4[1].Split(',')[0].Trim().Length;
                                         n = i;
                                     }
                                 }
