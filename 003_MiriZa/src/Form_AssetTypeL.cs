@@ -87,6 +87,11 @@ namespace MiriZa
             // at zero.
             if (nSET == 0)
             {//new
+                if (cbb_AssetClass.Text.IndexOf(',') < 0)
+                {
+                    MessageBox.Show(this, "ไม่สามารถทำการบันทึกได้ !", "ผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 s.AddField("ASType_Id", txt_AssetType_Id.Text.Trim());
                 s.AddField("ASType_Name", txt_AssetType_Name.Text.Trim());
                 s.createInsert("mis.AssetType");
@@ -157,6 +162,7 @@ namespace MiriZa
             if (txt_No2.Text.Trim().Length == 0)
             {
                 txt_No2.Text = "0";
+                txt_No2.SelectionStart = txt_No2.Text.Length;
             }
         }
 
