@@ -71,7 +71,7 @@ namespace MiriZa
             sql1 += "   ( select c.*,d.BudgetType_Name from ";
             sql1 += "(select a.*,(Asset_Price*Asset_Num)  AS Asset_Total,b.supp_address from mis.Asset1  a  left join  mis.gf_Supplier  b  on a.Supp_id = b.tax_no) c ";
             sql1 += " left join mis.BudgetType  d  on c.Budget_Id = d.BudgetType_Id ) e  left join  mis.AssetClass f  on e.ASClass_Id = f.ASClass_Id)  x  left join mis.AssetType  y on x.ASType_Id = y.ASType_Id";
-            sql1 += " where  (y.ASType_NAme like'%" + cFind + "%' or  x.Asset_Id like'%" + cFind + "%' ";
+            sql1 += " where  ((case when (y.ASType_NAme  is null ) then x.ASClass_Name else y.ASType_NAme end) like'%" + cFind + "%' or  x.Asset_Id like'%" + cFind + "%' ";
             sql1 += " or  x.Location_Name like'%" + cFind + "%' or   x.Supp_Name like'%" + cFind + "%' ";
             sql1 += " or  x.supp_address like'%" + cFind + "%' or  Dep_Name like'%" + cFind + "%' )";
             sql1 += "  order by x.Asset_Id ,x.Regist_Date";
@@ -193,8 +193,9 @@ namespace MiriZa
                         word1.SetTableCell(1, 12, 2, "-");
                         word1.SetTableCell(1, 12, 3, listDataRow[i]["Asset_Name"].ToString().Trim());
                         word1.SetTableCell(1, 12, 4, listDataRow[i]["Asset_Num"].ToString().Trim());
-                        word1.SetTableCell(1, 12, 5, double.Parse(listDataRow[i]["Asset_Price"].ToString()).ToString("N2"));
-                        word1.SetTableCell(1, 12, 6, double.Parse(listDataRow[i]["Asset_Total"].ToString()).ToString("N2"));
+                        double dPrice, dTotal;
+                        word1.SetTableCell(1, 12, 5, double.TryParse(listDataRow[i]["Asset_Price"].ToString(), out dPrice) ? dPrice.ToString("N2") : listDataRow[i]["Asset_Price"].ToString().Trim());
+                        word1.SetTableCell(1, 12, 6, double.TryParse(listDataRow[i]["Asset_Total"].ToString(), out dTotal) ? dTotal.ToString("N2") : listDataRow[i]["Asset_Total"].ToString().Trim());
                         word1.SetTableCell(1, 12, 7, listDataRow[i]["Max_Age"].ToString().Trim());
                         word1.SetTableCell(1, 12, 8, "0.00");
                         word1.SetTableCell(1, 12, 9, "0.00");

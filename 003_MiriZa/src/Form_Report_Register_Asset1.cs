@@ -61,7 +61,7 @@ namespace MiriZa
 			// 6000.
 			cmd += "(select a.*,(Asset_Price*Asset_Num)  AS Asset_Total,b.supp_address from mis.Asset1  a  left join  mis.gf_Supplier  b  on a.Supp_id = b.tax_no) c ";
 			cmd += " left join mis.BudgetType  d  on c.Budget_Id = d.BudgetType_Id ) e  left join  mis.AssetClass f  on e.ASClass_Id = f.ASClass_Id)  x  left join mis.AssetType  y on x.ASType_Id = y.ASType_Id";
-			cmd = cmd + " where  (y.ASType_NAme like'%" + find + "%' or  x.Asset_Id like'%" + find + "%' ";
+			cmd = cmd + " where  ((case when (y.ASType_NAme  is null ) then x.ASClass_Name else y.ASType_NAme end) like'%" + find + "%' or  x.Asset_Id like'%" + find + "%' ";
 			cmd = cmd + " or  x.Location_Name like'%" + find + "%' or   x.Supp_Name like'%" + find + "%' ";
 			cmd = cmd + " or  x.supp_address like'%" + find + "%' or  Dep_Name like'%" + find + "%' )  order by x.Asset_Id ,x.Regist_Date";
 			DB_MIS1 dC = new DB_MIS1();
@@ -168,10 +168,10 @@ namespace MiriZa
 							msw.SetTableCell(1, 12, 2, "-");
 							msw.SetTableCell(1, 12, 3, dr[j]["Asset_Name"].ToString().Trim());
 							msw.SetTableCell(1, 12, 4, dr[j]["Asset_Num"].ToString().Trim());
-							// double.Parse throws on an empty or non-numeric price or total, which
-							// stops the loop for that and any later asset.
-							msw.SetTableCell(1, 12, 5, double.Parse(dr[j]["Asset_Price"].ToString()).ToString("N2"));
-							msw.SetTableCell(1, 12, 6, double.Parse(dr[j]["Asset_Total"].ToString()).ToString("N2"));
+							// An empty or non-numeric price or total is printed as stored.
+							double dPrice, dTotal;
+							msw.SetTableCell(1, 12, 5, double.TryParse(dr[j]["Asset_Price"].ToString(), out dPrice) ? dPrice.ToString("N2") : dr[j]["Asset_Price"].ToString().Trim());
+							msw.SetTableCell(1, 12, 6, double.TryParse(dr[j]["Asset_Total"].ToString(), out dTotal) ? dTotal.ToString("N2") : dr[j]["Asset_Total"].ToString().Trim());
 							msw.SetTableCell(1, 12, 7, dr[j]["Max_Age"].ToString().Trim());
 							msw.SetTableCell(1, 12, 8, "0.00");
 							msw.SetTableCell(1, 12, 9, "0.00");
