@@ -144,6 +144,7 @@ namespace MiriZa
 						// Statements are only collected here and run together at SQLExecuteRun, so
 						// an early return executes none of them.
 						tStatement.AddStatement("update mis.Asset1_UsingSet  set  Chk='X',User_Delete='"+SqlEscape(LogonDatas.cUserId)+"',Date_Delete='"+new  ThaiFunction.ThaiDate().getSDate() +"'  where Req_No='"+SqlEscape(listView1.SelectedItems[0].SubItems[0].Text.Trim())+"' and Chk !='X' ");
+						tStatement.AddStatement("update  mis.Asset1_Using  set  Chk ='X',User_Delete='"+SqlEscape(LogonDatas.cUserId)+"',Date_Delete='"+new  ThaiFunction.ThaiDate().getSDate() +"'   where  Req_No ='"+SqlEscape(listView1.SelectedItems[0].SubItems[0].Text.Trim())+"'");
 						for(int r=0;r<dataSet11.Tables[0].Rows.Count;r++)
 						{
 							// History is ordered by Post_date, so row 0 is the asset's earliest
