@@ -2784,8 +2784,20 @@ namespace MiriZa
 
                         // Reports are written into copies so the templates stay untouched.
                         // Overwriting replaces the copy left by the previous run.
-                        System.IO.File.Copy("C:\\LANDANEX\\AReports\\" + "p_report1" + ".xls"
-                                                                , "C:\\LANDANEX\\AReports\\" + "p_report1_p" + ".xls", true);
+                        try
+                        {
+                            System.IO.File.Copy("C:\\LANDANEX\\AReports\\" + "p_report1" + ".xls"
+                                                                    , "C:\\LANDANEX\\AReports\\" + "p_report1_p" + ".xls", true);
+                        }
+                        catch (System.IO.IOException ex)
+                        {
+                            MessageBox.Show(ex.Message, "แจ้งเตือน",
+                                  MessageBoxButtons.OK,
+                                  MessageBoxIcon.Warning);
+                            frmprog.Close();
+                            frmprog.Dispose();
+                            return;
+                        }
 
                         System.IO.File.Copy("C:\\LANDANEX\\AReports\\" + "p_report2" + ".xls"
                                                                         , "C:\\LANDANEX\\AReports\\" + "p_report2_p" + ".xls", true);
