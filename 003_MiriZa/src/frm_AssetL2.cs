@@ -745,7 +745,7 @@ namespace MiriZa
                 }
                 strSql = "SELECT a.Regist_Date,a.Asset_Detail,a.Budget_Id,a.Asset_Id,a.Asset_Name,a.Asset_Price,a.Asset_Num,b.Dep_name,isnull(b.Dep_name,'สถาบันตัวอย่าง') " +
                           "FROM mis.Asset2 a LEFT JOIN mis.Department b on (a.dep_id=b.dep_id) " +
-                          "where (a.Dep_id in('" + strDep + "')) and (a.Budget_Id in('" + strBJ + "')) order by a.Asset_Id";
+                          "where (a.Budget_Id in('" + strBJ + "')) order by a.Asset_Id";
             }
             else if (clb_AssetType.CheckedItems.Count == 0 && chk_Dep_All.Checked == false && clb_Dep_Id.CheckedItems.Count > 0
                     && chk_Budget_All.Checked)
@@ -776,8 +776,8 @@ namespace MiriZa
                     }
                 }
 
-                // Same as the department case: the budget IN list covers every item. Assets whose
-                // Budget_Id is NULL or not listed drop out.
+                // The budget IN list covers every item, but the query below does not filter on
+                // budget, so assets with any or no Budget_Id are listed.
                 strBJ = "";
                 string[] aBJType;
                 for (int i = 0; i < clb_Budget_Type_Id.Items.Count; i++)
@@ -804,7 +804,7 @@ namespace MiriZa
 
                 strSql = "SELECT a.Regist_Date,a.Asset_Detail,a.Budget_Id,a.Asset_Id,a.Asset_Name,a.Asset_Price,a.Asset_Num,b.Dep_name,isnull(b.Dep_name,'สถาบันตัวอย่าง') " +
                           "FROM mis.Asset2 a LEFT JOIN mis.Department b on (a.dep_id=b.dep_id) " +
-                          "where (a.Dep_id in('" + strDep + "')) and (a.Budget_Id in('" + strBJ + "')) order by a.Asset_Id";
+                          "where (a.Dep_id in('" + strDep + "')) order by a.Asset_Id";
 
             }
             else
@@ -854,12 +854,19 @@ namespace MiriZa
                 if (Mydataset.Tables[0].Rows.Count > 0)
                 {
                     int i1 = 0;
-                    msExcel xls = new msExcel();
-
                     // Fills a copy so the template itself stays blank. Overwrite is on, so each
                     // run replaces the last output. File.Copy throws if the template is missing or
                     // if the previous copy is still open and locked.
-                    File.Copy(@"C:\LANDANEX\AReports\p_report3.xls", @"C:\LANDANEX\AReports\p_report3_p.xls", true);
+                    try
+                    {
+                        File.Copy(@"C:\LANDANEX\AReports\p_report3.xls", @"C:\LANDANEX\AReports\p_report3_p.xls", true);
+                    }
+                    catch (IOException)
+                    {
+                        MessageBox.Show("ไม่สามารถสร้างไฟล์รายงานได้ กรุณาปิดไฟล์รายงานเดิมก่อน");
+                        return;
+                    }
+                    msExcel xls = new msExcel();
                     xls.Open(@"C:\LANDANEX\AReports\p_report3_p.xls", "Sheet1", false);
                     for (int i = 0; i < Mydataset.Tables[0].Rows.Count; i++)
                     {
