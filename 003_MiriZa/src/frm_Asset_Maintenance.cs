@@ -216,8 +216,8 @@ namespace MiriZa
         private void bt_Save_Click(object sender, EventArgs e)
         {
             ThaiDate ThaiDate = new ThaiDate();
-            // The date is checked first, then the department, and only then is the user asked to
-            // confirm. Nothing is written until all three pass.
+            // The date is checked first, then the department and the amounts, and only then is the
+            // user asked to confirm. Nothing is written until all of these pass.
             if (!ThaiDate.CheckThaiDate(mtb_Refer_Date.Text))
             {
                 MessageBox.Show(this, "คุณใส่วันที่ตามเอกสารไม่ถูกต้องครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -226,6 +226,12 @@ namespace MiriZa
             if (cbb_Dep_Id.Text.Trim().Length == 0)
             {
                 MessageBox.Show(this, "กรุณาเลือกหน่วยงานหลักก่อนครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            double vAmount;
+            if (!double.TryParse(txt_Maint_Amount.Text, out vAmount) || !double.TryParse(txt_Asset_Amount.Text, out vAmount))
+            {
+                MessageBox.Show(this, "กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             DB_MIS1 cn = new DB_MIS1();
