@@ -193,6 +193,55 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void Two_repairs_of_one_day_with_an_email_in_the_detail_are_saved_and_deleting_the_last_keeps_the_first()
+        {
+            Assets("MVTM");
+            frm_Asset_Maintenance_List l = new frm_Asset_Maintenance_List();
+            Run(() => l.LoadsDatas("MVTM1/2570"));
+            l.Show();
+            foreach (string no in new[] { "ซ.1/2570", "ซ.2/2570" })
+                Run(() => Ui.Click(l, "btn_Add_Click"), x =>
+                {
+                    Get<MaskedTextBox>(x, "mtb_Refer_Date").Text = "10/12/2569";
+                    Get<TextBox>(x, "txt_Refer_No").Text = no;
+                    Get<RichTextBox>(x, "rtb_Maint_Detail").Text = "แจ้งโดย somchai@example.com";
+                    Get<TextBox>(x, "txt_Maint_Amount").Text = "100";
+                    Ui.Call(x, "txt_Maint_Amount_Leave", null, EventArgs.Empty);
+                    Get<ComboBox>(x, "cbb_Dep_Id").SelectedIndex = 0;
+                    Ui.Click(x, "bt_Save_Click");
+                    x.Close();
+                });
+            ListView lv = Get<ListView>(l, "listView1");
+            Assert.Equal(2, lv.Items.Count);
+            lv.Items[1].Selected = true;
+            Assert.Contains(Run(() => Ui.Click(l, "btn_Delete_Click")), s => s.Contains("ลบข้อมูลเรียบร้อยแล้วครับ"));
+            Assert.Equal("ซ.1/2570|แจ้งโดย somchai@example.com", Scalar("select string_agg(trim(Refer_No)||'|'||trim(Maint_Detail), ',') from mis.Asset1_Maintenance where Asset_Id='MVTM1/2570'"));
+            l.Close();
+        }
+
+        [Fact]
+        public void Editing_the_last_of_two_repairs_of_one_day_changes_only_that_one()
+        {
+            Assets("MVTN");
+            Db.Exec("insert into mis.Asset1_Maintenance (Asset_Id,Maint_Date,Maint_Detail,Maint_Amount,Maint_Actor,Refer_Date,Refer_No,Dep_id,Dep_Name,SubDep_Name,Asset_Amount,User_Id) values"
+                + " ('MVTN1/2570','2569-12-10','ขาโต๊ะ',100,'นายก','2569-12-10','ซ.1/2570','01000','สำนักงานเลขานุการ',' ',100,'gf001'),"
+                + " ('MVTN1/2570','2569-12-10','ลิ้นชัก',200,'นายข','2569-12-10','ซ.2/2570','01000','สำนักงานเลขานุการ',' ',200,'gf001')");
+            frm_Asset_Maintenance_List l = new frm_Asset_Maintenance_List();
+            Run(() => l.LoadsDatas("MVTN1/2570"));
+            l.Show();
+            ListView lv = Get<ListView>(l, "listView1");
+            lv.Items[1].Selected = true;
+            Run(() => Ui.Click(l, "btn_Edit_Click"), x =>
+            {
+                Get<RichTextBox>(x, "rtb_Maint_Detail").Text = "แก้ไขแล้ว";
+                Ui.Click(x, "bt_Save_Click");
+                x.Close();
+            });
+            Assert.Equal("1|2", Scalar("select sum(case when trim(Maint_Detail)='แก้ไขแล้ว' then 1 else 0 end)||'|'||count(*) from mis.Asset1_Maintenance where Asset_Id='MVTN1/2570'"));
+            l.Close();
+        }
+
+        [Fact]
         public void J11_disposal_marks_the_asset_and_it_drops_out_of_in_service_lists()
         {
             Assets("MVTD");

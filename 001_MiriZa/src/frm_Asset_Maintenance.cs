@@ -14,6 +14,7 @@ namespace MiriZa
         public bool Chk_Ok = false;
         private string Asset_id = "";
         private string Maint_Date = "";
+        private string Refer_No = "";
 
         private RichTextBox rtb_Asset_Name;
         private Button btn_Refer_Date;
@@ -158,9 +159,10 @@ namespace MiriZa
                             "วันที่ลงทะเบียน :" + ChkDate(ds.Tables[0].Rows[0]["Regist_Date"].ToString()) + "\n" +
                             "รายละเอียดครุภัณฑ์ :" + ds.Tables[0].Rows[0]["Asset_Detail"].ToString().Trim();
 
-                        // Kept as part of the update key. The update never changes Maint_Date, so
-                        // the key stays valid while editing.
+                        // Kept as the update key with the loaded Refer_No, so that of two repairs
+                        // of one day only this one changes. The update never changes Maint_Date.
                         this.Maint_Date = ds.Tables[0].Rows[0]["Maint_Date"].ToString().Trim();
+                        this.Refer_No = ds.Tables[0].Rows[0]["Refer_No"].ToString().Trim();
 
                         // Key Detail
                         txt_Asset_Amount.Text = double.Parse(ds.Tables[0].Rows[0]["Asset_Amount"].ToString()).ToString("#,##0.00");
@@ -355,9 +357,9 @@ namespace MiriZa
                     SQL.AddField("SubDep_Name", this.txt_SubDep_Name.Text.Trim());
                     SQL.AddField("Maint_Actor", this.txt_Maint_Actor.Text.Trim());
                     SQL.AddField("User_Id", LogonDatas.cUserId);
-                    // Targets only the row loaded in SetDatas, identified by asset and its latest
-                    // Maint_Date.
-                    SQL.createUpdate("mis.Asset1_Maintenance", "Asset_Id ='" + this.Asset_id.Replace("'", "''") + "'  and  Maint_Date ='" + this.Maint_Date.Replace("'", "''") + "'");
+                    // Targets only the row loaded in SetDatas, identified by asset, its latest
+                    // Maint_Date and its Refer_No.
+                    SQL.createUpdate("mis.Asset1_Maintenance", "Asset_Id ='" + this.Asset_id.Replace("'", "''") + "'  and  Maint_Date ='" + this.Maint_Date.Replace("'", "''") + "'  and  COALESCE(Refer_No,'') ='" + this.Refer_No.Replace("'", "''") + "'");
 
                     if (DB1.SQLExecuteRun(SQL.Serialization()) > 0)
                     {

@@ -187,9 +187,9 @@ namespace MiriZa
                             DB_MIS1 oDB = new DB_MIS1();
                             wr_GenSQLStatement oSta = new wr_GenSQLStatement();
                             // Column 7 holds Maint_Date as dd/MM/yyyy. ChkDate turns it back into
-                            // yyyy-MM-dd for the match. Every repair row of this asset with that
-                            // date is deleted.
-                            oSta.AddStatement("Delete   from  mis.Asset1_Maintenance  Where  Asset_Id ='" + Asset_id.Trim().Replace("'", "''") + "'  and  Maint_Date  ='" + ChkDate(listView1.SelectedItems[0].SubItems[7].Text.Trim()).Replace("'", "''") + "'");
+                            // yyyy-MM-dd for the match. Column 0 holds Refer_No, which narrows the
+                            // match to the selected repair row.
+                            oSta.AddStatement("Delete   from  mis.Asset1_Maintenance  Where  Asset_Id ='" + Asset_id.Trim().Replace("'", "''") + "'  and  Maint_Date  ='" + ChkDate(listView1.SelectedItems[0].SubItems[7].Text.Trim()).Replace("'", "''") + "'  and  COALESCE(Refer_No,'')  ='" + listView1.SelectedItems[0].SubItems[0].Text.Trim().Replace("'", "''") + "'");
                             // A result above zero counts as success, and the list is then
                             // reloaded.
                             if (oDB.SQLExecuteRun(oSta.Serialization()) > 0)
