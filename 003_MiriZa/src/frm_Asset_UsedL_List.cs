@@ -95,10 +95,11 @@ namespace MiriZa
             sql=sql+" ( select  * from  mis.BudgetType ) d ";
             sql=sql+" on  c.Budget_Id = d.BudgetType_Id  ";
             
-            // Rows with chk 'x' or 'X' are treated as deleted and never shown. The query has no
-            // ORDER BY, so the list keeps the database's row order.
+            // Rows with chk 'x' or 'X' are treated as deleted and never shown. The query is
+            // ordered by Post_date, so the bottom row is the latest move.
             sql=sql+"  where  c.Asset_Id  = '"+SqlText(Asset_ID.Trim())+"'  and  c.chk  not  in ('x','X') "; 
             
+            sql=sql+" order by c.Post_date ";
             DataSet ds=db.DataSetSelect(sql);
             if(ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
