@@ -65,7 +65,7 @@ namespace MiriZa
             sqlstr += "(select  a.*,b.Asset_Name,b.Budget_Id,b.Asset_Price,b.Regist_Date,b.Asset_Detail  from ";
             sqlstr += "  mis.Asset1_Used  a  left  join  mis.Asset1  b  on  a.Asset_Id = b.Asset_Id ";
             sqlstr += " )  c  left  join ( select  * from  mis.BudgetType ) d  on  c.Budget_Id = d.BudgetType_Id ";
-            sqlstr += "  where  c.Asset_Id  = '" + SqlText(Asset_ID.Trim()) + "'  and  c.chk  not  in ('x','X') ";
+            sqlstr += "  where  c.Asset_Id  = '" + SqlText(Asset_ID.Trim()) + "'  and  c.chk  not  in ('x','X')  order by c.Post_date ";
             DataSet dsdetai = myDB.DataSetSelect(sqlstr);
             if (dsdetai.Tables.Count > 0 && dsdetai.Tables[0].Rows.Count > 0)
             {
