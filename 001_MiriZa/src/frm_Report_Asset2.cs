@@ -321,6 +321,7 @@ namespace MiriZa
                                     else
                                     {
                                         MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                                        btn_report.Enabled=true;
                                         return;
                                     }
                                          frm_progress1 progress1 = new frm_progress1();
@@ -342,10 +343,10 @@ namespace MiriZa
                                         {
                                             cSubDep="สถาบันตัวอย่าง";
                                         }
-                                        // double.Parse uses the current culture and throws on an
-                                        // empty or non-numeric price, which ends the loop partway
-                                        // through.
-                                        sum+=double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
+                                        // double.Parse uses the current culture. A null price is
+                                        // skipped and adds nothing to the sum.
+                                        if(ds.Tables[0].Rows[i]["Asset_Price"]!=DBNull.Value)
+                                            sum+=double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
                                         int id=i+1;
                                         // The leading apostrophe makes Excel store the asset id as
                                         // text rather than converting it.
@@ -403,19 +404,15 @@ namespace MiriZa
             Print2();    
         }
         /// <summary>
-        /// Matches on the first character of each budget entry only, so it works for
-        /// single-character ids such as the two added by hand. An id of two or more characters
-        /// never equals a one-character prefix and falls through to the blank default. An empty
-        /// entry in aBJx throws on Substring.
+        /// Matches the id before the first comma of each budget entry against the full budget id.
         /// </summary>
         private string getBJ(string cId,string[] aBJx)
         {
             string cRtn=" ";
             for(int i=0;i<aBJx.Length;i++)
             {
-            // The loop stops at the first match, so a later entry with the same leading character
-            // is never chosen.
-            if(aBJx[i].Substring(0,1)==cId)
+            // The loop stops at the first match.
+            if(aBJx[i].Split(',')[0].Trim()==cId)
             {
                 cRtn=aBJx[i];
                 break;

@@ -265,8 +265,8 @@ namespace MiriZa
             // A.
             sSql = "select x.*,y.ASType_Name from(SELECT a.Regist_Date,a.Asset_Id,a.Asset_Name,a.Asset_Detail,a.Asset_Price,a.Asset_Num,isnull(b.Dep_name,'สถาบันตัวอย่าง') AS Dep_name, a.Budget_Id,a.ASType_Id,case  when (substring(a.Asset_Id,1,3) like '__/' ) then substring(a.Asset_Id,13,25-13) else  substring(a.Asset_Id,10,25-10) end  AS Asset_Id2 FROM mis.Asset1 a LEFT JOIN mis.Department b on a.dep_id=b.dep_id " + sW + " ) x left join mis.AssetType y on x.ASType_Id=y.ASType_Id  order by x.ASType_Id,x.Asset_Id2";
             // The report button is disabled while the query runs and the sheet is filled. It is
-            // re-enabled only when Print2 reaches its end, so the early return after a failed copy
-            // leaves it disabled.
+            // re-enabled when Print2 reaches its end, and also before the early return after a
+            // failed copy.
             btn_report.Enabled = false;
             ds = CD.DataSetSelect(sSql);
             if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
@@ -315,6 +315,7 @@ namespace MiriZa
                     if (new Naga_OfficeLib1.Naga_File().CopyFile(new ProjectPublicDatas().getPathReport() + "p_report3.xls", new ProjectPublicDatas().getPathReport() + "p_report3_p.xls", true, true) == false)
                     {
                         MessageBox.Show("สำเนาแฟ้มไม่ได้");
+                        btn_report.Enabled = true;
                         return;
                     }
 
@@ -342,9 +343,10 @@ namespace MiriZa
                         {
                             sDName = "สถาบันตัวอย่าง";
                         }
-                        // Asset_Price is parsed with the current culture. A null price gives an
-                        // empty string, and parsing it throws.
-                        xSum = xSum + double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
+                        // Asset_Price is parsed with the current culture. A null price is skipped
+                        // and adds nothing to the total.
+                        if (ds.Tables[0].Rows[i]["Asset_Price"] != DBNull.Value)
+                            xSum = xSum + double.Parse(ds.Tables[0].Rows[i]["Asset_Price"].ToString());
                         int o = i + 1;
 
                         oApp.CellsArray("A" + iRows.ToString() + ":I" + iRows.ToString(),
@@ -418,10 +420,10 @@ namespace MiriZa
             string sRetrurn = " ";
             for (int s = 0 ; s <aBJx.Length; s++)
             {
-                // Only the first character of each budget entry is compared with cId. This lookup
-                // therefore only matches budget ids one character long. When nothing matches, a
+                // The id part of each budget entry, the text before the first comma, is compared
+                // with cId. When nothing matches, a
                 // single space is returned so the budget cell is still written.
-                if (aBJx[s].Substring(0,1) == cId)
+                if (aBJx[s].Substring(0, aBJx[s].IndexOf(',')).Trim() == cId)
                 {
                     sRetrurn = aBJx[s];
                     break;
