@@ -105,7 +105,7 @@ namespace MiriZa
                     // prefix.
                     sql = "select left(ASType_Id,2) as ASType_Id2,ASType_Name from " + cim.cUserServer + "AssetType where right(ASType_Id,11) = '00-000-0000' and left(ASType_Id,2)='" + sql_text(txt_astype_id.Text) + "'";
                     ds0 = cim.DataSetSelect(sql);
-                    if (ds0.Tables.Count > 0)
+                    if (ds0.Tables.Count > 0 && ds0.Tables[0].Rows.Count > 0)
                     {
                         if (ds0.Tables[0].Rows.Count > 0)
                         {
@@ -181,7 +181,7 @@ namespace MiriZa
                 string sql;
                 sql = "select left(ASType_Id,4) as ASType_Id2 from " + cim.cUserServer + "AssetType where right(ASType_Id,8) = '000-0000' and left(ASType_Id,4)='" + sql_text(frm.getDetail().GetValue(0)?.ToString()) + "'";
                 System.Data.DataSet ds = cim.DataSetSelect(sql);
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
                     {
@@ -236,7 +236,7 @@ namespace MiriZa
                     // subcategory is in use.
                     sql = "select ASType_Id from " + cim.cUserServer + "Asset1 where left(ASType_Id,4)='" + sql_text(lv_result.SelectedItems[0].SubItems[0].Text) + "'";
                     ds0 = cim.DataSetSelect(sql);
-                    if (ds0.Tables.Count > 0)
+                    if (ds0.Tables.Count > 0 && ds0.Tables[0].Rows.Count > 0)
                     {
                         if (ds0.Tables[0].Rows.Count > 0)
                         {
@@ -271,7 +271,7 @@ namespace MiriZa
                 // category.
                 sql = "select ASType_Id from " + cim.cUserServer + "Asset1 where left(ASType_Id,2)='" + sql_text(txt_astype_id.Text) + "'";
                 ds0 = cim.DataSetSelect(sql);
-                if (ds0.Tables.Count > 0)
+                if (ds0.Tables.Count > 0 && ds0.Tables[0].Rows.Count > 0)
                 {
                     if (ds0.Tables[0].Rows.Count > 0)
                     {
