@@ -68,7 +68,9 @@ namespace MiriZa
         private void btn_submit_Click(object sender, EventArgs e)
         {
             // MaxLength is 2, so ">= 2" means exactly two characters.
-            if (txt_astype_id!.Text.Trim().Length >= 2 && txt_astype_name!.Text.Trim().Length >= 1)
+            if (txt_astype_id!.Text.Trim().Length >= 2 && txt_astype_name!.Text.Trim().Length >= 1
+                && int.TryParse(txt_astype_id.Text.Trim(), System.Globalization.NumberStyles.None, null, out _)
+                && txt_astype_id.Text.Trim() != "00")
             {
                 chk = true;
                 Close();
