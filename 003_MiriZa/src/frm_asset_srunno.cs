@@ -100,7 +100,7 @@ namespace MiriZa
        private void bt_ok_Click(object sender, EventArgs e)
        {
            
-           // Text that does not parse leaves n at 0, so 0 is saved. A negative number saves
+           // Text that does not parse sets n to -1. A negative number saves
            // nothing and keeps the dialog open.
            int n = 0;
            try
@@ -108,7 +108,7 @@ namespace MiriZa
                n = int.Parse(RunnNo.Text.Trim());
 
            }
-           catch { }
+           catch { n = -1; }
            if (n >= 0)
            {
 
