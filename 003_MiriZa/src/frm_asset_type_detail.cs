@@ -80,6 +80,19 @@ namespace MiriZa
 
         private void btn_submit_Click(object sender, EventArgs e)
         {
+            if (txt_astype_id3.Text.Trim().Length != 4)
+            {
+                MessageBox.Show("กรอกข้อมูลเป็นตัวเลข 4 หลักครับ", "รายการแจ้งเตือน");
+                txt_astype_id3.SelectAll();
+                txt_astype_id3.Focus();
+                return;
+            }
+            if (txt_astype_name.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("กรอกชื่อด้วยครับ", "รายการแจ้งเตือน");
+                txt_astype_name.Focus();
+                return;
+            }
             chk = true;
             this.Close();
         }
