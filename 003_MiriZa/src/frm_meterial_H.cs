@@ -79,14 +79,17 @@ namespace MiriZa
 			if (cDate.Trim().Length == 10)
 			{
 				string[] cStr= cDate.Split('/');
-				if (cStr.Length > 1)
+				if (cStr.Length > 2)
 				{
 					cRetVal = cStr[2] + "-" + cStr[1] + "-" + cStr[0];
 				}
 				else
 				{
 					cStr = cDate.Split('-');
-					cRetVal = cStr[2] + "/" + cStr[1] + "/" + cStr[0];
+					if (cStr.Length > 2)
+					{
+						cRetVal = cStr[2] + "/" + cStr[1] + "/" + cStr[0];
+					}
 				}
 			}
 			return cRetVal;
@@ -126,7 +129,8 @@ namespace MiriZa
 				cSQLString+="a.VC_Dep like '%"+skw+"%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "' or ";
 				// The keyword is also tried as a date, so dd/mm/yyyy typed by the user can match
 				// the stored yyyy-mm-dd.
-				cSQLString+="a.MT_Date like '%"+SqlText(ChkDate(kw))+"%'  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
+				string dkw=ChkDate(kw);
+				cSQLString+=(dkw.Length>0 ? "a.MT_Date like '%"+SqlText(dkw)+"%'" : "1=0")+"  and  b.dep_id  ='" + LogonDatas.cUserDepartment + "'  group by a.MT_No,a.VC_Name,a.VC_Dep,a.MT_Date,b.dep_id";
 				
 			}
 			else
