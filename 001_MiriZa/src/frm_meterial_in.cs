@@ -384,6 +384,8 @@ namespace MiriZa
 		#region แบบเลือกข้อมูล
 		private void btn_serch_Click(object sender, System.EventArgs e)
 		{
+			if (Set == 0 && dataGridView1.Rows.Count > 0)
+				return;
 			Set = 1;
 			btn_add.Enabled = false;
 			frm_meterial_item2 FindBuy = new frm_meterial_item2();

@@ -292,21 +292,20 @@ namespace MiriZa
         }
 
         /// <summary>
-        /// Writes to the row recorded by the last CellBeginEdit, which may not be the selected row.
-        /// An edit must therefore have begun before this runs, or nRow is empty. Because of the ||,
-        /// any recorded row index passes.
+        /// Writes to the row of the grid's current cell, which must be in column 7.
         /// </summary>
         private void meterial_Click(object sender, EventArgs e)
         {
-            if (int.Parse(nRow[0].ToString()) >= 0 || int.Parse(nCol[0].ToString()) == 7)
+            if (dataGridView1.CurrentCell != null && dataGridView1.CurrentCell.ColumnIndex == 7)
             {
+                int row = dataGridView1.CurrentCell.RowIndex;
                 frm_meterial_type open = new frm_meterial_type();
                 open.ShowDialog(this);
                 ArrayList result = open.getDatas();
                 if (result.Count > 0)
                 {
                     ID = result[0].ToString();
-                    dataGridView1.Rows[int.Parse(nRow[0].ToString())].Cells[7].Value = result[0].ToString();
+                    dataGridView1.Rows[row].Cells[7].Value = result[0].ToString();
                     label1.Focus();
 
 
@@ -410,6 +409,8 @@ namespace MiriZa
         /// </summary>
         private void btn_serch_Click(object sender, EventArgs e)
         {
+            if (Set == 0 && dataGridView1.Rows.Count > 0)
+                return;
             Set = 1;
             btn_add.Enabled = false;
             frm_meterial_item2 open = new frm_meterial_item2();
@@ -646,7 +647,7 @@ namespace MiriZa
 
                     // An unpicked material type is held as a single space, so it is the Trim that
                     // makes it fail here.
-                    if (dataGridView1.Rows[j].Cells[7].Value.ToString().Trim().Length == 0)
+                    if (dataGridView1.Rows[j].Cells[7].Value.ToString().Trim().Length < 6)
                     {
                         MessageBox.Show(this, "คุณยังใส่ประเภทวัสดุไม่ครบครับ", "แจ้งเตือน");
                         return;
