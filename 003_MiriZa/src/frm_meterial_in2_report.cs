@@ -420,7 +420,10 @@ namespace MiriZa
                 }
                 else
                 {
-                    oExcel.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
+                    if (!cb_ChekAll.Checked)
+                    {
+                        oExcel.Cells(2, 1, "หน่วยงาน " + ds.Tables[0].Rows[0]["Dep_Name"].ToString().Trim() + " สถาบันตัวอย่าง");
+                    }
                     oExcel.Cells(3, 1, "ตั้งแต่วันที่ 01 ตุลาคม " + cDate1 + " ถึง 30 กันยายน " + cDate2);
                 }
 
