@@ -1537,7 +1537,7 @@ namespace MiriZa
 					wr_ComboBox nv = new wr_ComboBox();
 					nv.setValue(cbb_asclass_id,ds.Tables[0].Rows[0]["ASClass_Id"].ToString());
 					nv.setValue(cbb_astype_id,ds.Tables[0].Rows[0]["ASType_Id"].ToString());
-					nv.setValue(cbb_budget_id,ds.Tables[0].Rows[0]["Budget_Id"].ToString().Substring(0,1));
+					nv.setValue(cbb_budget_id,ds.Tables[0].Rows[0]["Budget_Type_Id"].ToString().Substring(0,1));
 					nv.setValue(cbb_dep_id,ds.Tables[0].Rows[0]["Dep_id"].ToString().Substring(0,5));
 					nv.setValue(cbb_fund_id,ds.Tables[0].Rows[0]["Fund_Id"].ToString().Substring(0,4));
 					txt_budget_year.Text=ds.Tables[0].Rows[0]["Regist_Year"].ToString();
