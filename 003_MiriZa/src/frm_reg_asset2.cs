@@ -251,18 +251,27 @@ namespace MiriZa
                         txt_guarantee_detail.Text = Dset.Tables[0].Rows[0]["Guarantee_Detail"].ToString();
                         txt_old_id.Text = Dset.Tables[0].Rows[0]["Old_Id"].ToString();
                         txt_lot_no.Text = Dset.Tables[0].Rows[0]["Asset_Lot_No"].ToString();
+                        txt_refer_no.Text = Dset.Tables[0].Rows[0]["Refer_No"].ToString();
+                        txt_regist_date.Text = "";
+                        txt_guarantee_end_date.Text = "";
+                        txt_refer_date.Text = "";
                         try
                         {
                             // Dates arrive as year-month-day text and are shown as day/month/year
-                            // by reversing the three parts. All of this sits in one try block, so
-                            // a failure on one date leaves that field and every field after it,
-                            // including Refer_No, unchanged.
+                            // by reversing the three parts. Each date has its own try block, so a
+                            // date that cannot be read is left blank.
                             string[] s1 = Dset.Tables[0].Rows[0]["Regist_Date"].ToString().Split('-');
                             txt_regist_date.Text = s1[2]+"/"+s1[1]+"/"+s1[0];
+                        }
+                        catch{}
+                        try
+                        {
                             string[] s2 = Dset.Tables[0].Rows[0]["Guarantee_End_Date"].ToString().Split('-');
                             txt_guarantee_end_date.Text = s2[2]+"/"+s2[1]+"/"+s2[0];
-
-                            txt_refer_no.Text = Dset.Tables[0].Rows[0]["Refer_No"].ToString();
+                        }
+                        catch{}
+                        try
+                        {
                             string[] s3 = Dset.Tables[0].Rows[0]["Refer_Date"].ToString().Split('-');
                             txt_refer_date.Text = s3[2] + "/" + s3[1] + "/" + s3[0];
                         }
@@ -304,9 +313,10 @@ namespace MiriZa
 
         private void btn_save_Click(object sender, System.EventArgs e)
         {
-            // double.Parse throws on text that is not a number. The price must be at least 1 to
-            // continue.
-            if (double.Parse(txt_price.Text) < 1)
+            // A price that is not a number or is below 1 stops the save here; a blank price is
+            // left to the required-field check.
+            double price;
+            if (txt_price.Text.Trim().Length > 0 && (!double.TryParse(txt_price.Text, out price) || price < 1))
             {
                 MessageBox.Show(this, "เนื่องจากเป็นครุภัณฑ์ราคาไม่ควรต่ำกว่า 5000 บาท กรุณาใส่ ราคาต่อหน่วยใหม่ครับ",
                     "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -387,10 +397,13 @@ namespace MiriZa
                     S=S+"Supp_Name='"+SqlText(txt_supp_name.Text.Trim())+"',";
                     // Rebuilt as year-month-day with day and month padded to two digits. For
                     // example, day 7 and month 5 become 07 and 05.
-                    S=S+"Guarantee_End_Date='"+SqlText(S2[2])+"-"+SqlText(S2[1].PadLeft(2,'0'))+"-"+SqlText(S2[0].PadLeft(2,'0'))+"',";
+                    if (txt_guarantee_end_date.Text.Trim().Length > 0)
+                        S=S+"Guarantee_End_Date='"+SqlText(S2[2])+"-"+SqlText(S2[1].PadLeft(2,'0'))+"-"+SqlText(S2[0].PadLeft(2,'0'))+"',";
                     S=S+"Guarantee_Detail='"+SqlText(txt_guarantee_detail.Text.Trim())+"',";
-                    S=S+"Old_Id='"+SqlText(txt_old_id.Text)+"',";
-                    S=S+"Used_Status='"+SqlText(cbb_used_status.Text.Substring(0,1))+"' ";
+                    S=S+"Old_Id='"+SqlText(txt_old_id.Text)+"'";
+                    if (cbb_used_status.Text.Length > 0)
+                        S=S+",Used_Status='"+SqlText(cbb_used_status.Text.Substring(0,1))+"'";
+                    S=S+" ";
                     S=S+"where Asset_Id = '"+SqlText(txt_asset_id.Text)+"'";
                     // A count of zero means no row had this Asset_Id.
                     if (cc.DataCommand(S) > 0)
