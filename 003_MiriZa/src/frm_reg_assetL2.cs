@@ -187,8 +187,12 @@ namespace MiriZa
 
                         #region  ย้ายมา
                         // Any date that is not three '-' parts throws here, and the empty catch
-                        // ends the block. Every field set after the failing line, including the
-                        // reference number, keeps whatever it showed before.
+                        // ends the block. The date boxes are cleared and the reference number is
+                        // set first, so a failing line leaves blanks rather than older values.
+                        txt_regist_date.Text = "";
+                        txt_guarantee_end_date.Text = "";
+                        txt_refer_date.Text = "";
+                        txt_refer_no.Text = ads.Tables[0].Rows[0]["Refer_No"].ToString();
                         try
                         {
                             // Stored dates are read as '-' separated year-month-day and shown
@@ -247,7 +251,14 @@ namespace MiriZa
         private void btn_save_Click(object sender, EventArgs e)
         {
             // The item must cost less than 5000 per unit, so 5000.00 itself is rejected.
-            if (double.Parse(txt_price.Text) >= 5000)
+            double price;
+            if (!double.TryParse(txt_price.Text, out price))
+            {
+                MessageBox.Show("กรุณากรอกข้อมูลเป็นตัวเลขด้วยครับ", "รายการแจ้งเตือน");
+                txt_price.Focus();
+                return;
+            }
+            if (price >= 5000)
             {
                 MessageBox.Show(this, "เนื่องจากเป็นวัสดุราคาไม่ควรเกิน 5000 บาท กรุณาใส่ ราคาต่อหน่วยใหม่ครับ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txt_price.Focus();
@@ -329,13 +340,17 @@ namespace MiriZa
                 strsqlup = strsqlup + "Supp_Id='" + SqlText(txt_supp_id.Text.Trim()) + "',";
                 strsqlup = strsqlup + "Supp_Name='" + SqlText(txt_supp_name.Text.Trim()) + "',";
                 // Writes the date back in year-month-day order with day and month padded to two
-                // digits. For example, 5/3/Y is stored as Y-03-05.
-                strsqlup = strsqlup + "Guarantee_End_Date='" + datergt[2] + "-" + datergt[1].PadLeft(2, '0') + "-" + datergt[0].PadLeft(2, '0') + "',";
+                // digits. For example, 5/3/Y is stored as Y-03-05. A blank box leaves the stored date.
+                if (datergt.Length >= 3)
+                {
+                    strsqlup = strsqlup + "Guarantee_End_Date='" + datergt[2] + "-" + datergt[1].PadLeft(2, '0') + "-" + datergt[0].PadLeft(2, '0') + "',";
+                }
                 strsqlup = strsqlup + "Guarantee_Detail='" + SqlText(txt_guarantee_detail.Text.Trim()) + "',";
                 strsqlup = strsqlup + "Old_Id='" + SqlText(txt_old_id.Text) + "',";
                 // Stores only the leading digit of the status items added in Load, which is also
                 // what Load matches against.
-                strsqlup = strsqlup + "Used_Status='" + cbb_used_status.Text.Substring(0, 1) + "' ";
+                // A blank status combo keeps the stored value.
+                strsqlup = strsqlup + "Used_Status=" + (cbb_used_status.Text.Length > 0 ? "'" + cbb_used_status.Text.Substring(0, 1) + "'" : "Used_Status") + " ";
                 strsqlup = strsqlup + "where Asset_Id = '" + SqlText(txt_asset_id.Text) + "'";
                 #endregion
 
