@@ -154,19 +154,19 @@ namespace MiriZa
             bool      bIsOK = false;
             string  StrSql  = "";
 
-            // All queued statements are concatenated into one command text and run as a single
-            // command in one transaction, so any error rolls back the whole batch.
-            for(int i=0; i < _sql.Count; i++)
-            {
-                StrSql += _sql[i].ToString();
-            }
+            // Each queued statement is run as its own command in one transaction, so any error
+            // rolls back the whole batch.
             Connect();
             OleDbTransaction ODPT = con.BeginTransaction();
             try
             {
-                cmd             = new OleDbCommand(StrSql, con);
-                cmd.Transaction = ODPT;
-                cmd.ExecuteNonQuery();
+                for(int i=0; i < _sql.Count; i++)
+                {
+                    StrSql          = _sql[i].ToString();
+                    cmd             = new OleDbCommand(StrSql, con);
+                    cmd.Transaction = ODPT;
+                    cmd.ExecuteNonQuery();
+                }
                 ODPT.Commit();
                 
                 bIsOK = true;
