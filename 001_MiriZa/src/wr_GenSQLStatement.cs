@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 
 namespace MiriZa
 {
@@ -121,6 +122,19 @@ namespace MiriZa
             }
         }
 
+        private bool IsPlaceholder(string s)
+        {
+            if (s == cHeadRun) return true;
+            // The running-number placeholder is handed in quoted, as '$0'.
+            if (s.Length > 2 && s[0] == '\'' && s[s.Length - 1] == '\'') s = s.Substring(1, s.Length - 2);
+            if (s.Length < 2 || (s[0] != '@' && s[0] != '$')) return false;
+            for (int k = 1; k < s.Length; k++)
+            {
+                if (!char.IsDigit(s[k])) return false;
+            }
+            return true;
+        }
+
         public void createInsert(string cTable)
         {
             string cState = "";
@@ -140,12 +154,11 @@ namespace MiriZa
                         || cType.Equals("Int64") || cType.Equals("Double")
                         || cType.Equals("Boolean"))
                     {
-                        cHold += aCreateValue[i].ToString().Trim();
+                        cHold += Convert.ToString(aCreateValue[i], CultureInfo.InvariantCulture).Trim();
                     }
                     else
                     {
-                        if (aCreateValue[i].ToString().IndexOf("@") >= 0
-                            || aCreateValue[i].ToString().IndexOf("$") >= 0)
+                        if (IsPlaceholder(aCreateValue[i].ToString()))
                         {
                             cHold += aCreateValue[i].ToString();
                         }
@@ -183,12 +196,11 @@ namespace MiriZa
                         || cType.Equals("Int64") || cType.Equals("Double"))
                     {
                         cHold += aCreateField[i].ToString() + "="
-                            + aCreateValue[i].ToString().Trim();
+                            + Convert.ToString(aCreateValue[i], CultureInfo.InvariantCulture).Trim();
                     }
                     else
                     {
-                        if (aCreateValue[i].ToString().IndexOf("@") >= 0
-                            || aCreateValue[i].ToString().IndexOf("$") >= 0)
+                        if (IsPlaceholder(aCreateValue[i].ToString()))
                         {
                             cHold += aCreateField[i].ToString() + "=" + aCreateValue[i].ToString();
                         }

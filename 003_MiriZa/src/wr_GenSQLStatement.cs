@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace MiriZa
@@ -121,6 +122,19 @@ namespace MiriZa
             }
         }
 
+        private bool IsPlaceholder(string s)
+        {
+            if (s == cHeadRun) return true;
+            // The running-number placeholder is handed in quoted, as '$0'.
+            if (s.Length > 2 && s[0] == '\'' && s[s.Length - 1] == '\'') s = s.Substring(1, s.Length - 2);
+            if (s.Length < 2 || (s[0] != '@' && s[0] != '$')) return false;
+            for (int k = 1; k < s.Length; k++)
+            {
+                if (!char.IsDigit(s[k])) return false;
+            }
+            return true;
+        }
+
         public void createInsert(string cTable)
         {
             string cF = "";
@@ -144,11 +158,11 @@ namespace MiriZa
                         (cType.Equals("Boolean"))
                         )
                     {
-                        cV += aCreateValue[i].ToString().Trim();
+                        cV += Convert.ToString(aCreateValue[i], CultureInfo.InvariantCulture).Trim();
                     }
                     else
                     {
-                        if ((aCreateValue[i].ToString().IndexOf("@") >= 0) || (aCreateValue[i].ToString().IndexOf("$") >= 0))
+                        if (IsPlaceholder(aCreateValue[i].ToString()))
                         {
                             cV += aCreateValue[i].ToString();
                         }
@@ -188,11 +202,11 @@ namespace MiriZa
                         (cType.Equals("Double"))
                         )
                     {
-                        cU += aCreateField[i].ToString() + "=" + aCreateValue[i].ToString().Trim();
+                        cU += aCreateField[i].ToString() + "=" + Convert.ToString(aCreateValue[i], CultureInfo.InvariantCulture).Trim();
                     }
                     else
                     {
-                        if ((aCreateValue[i].ToString().IndexOf("@") >= 0) || (aCreateValue[i].ToString().IndexOf("$") >= 0))
+                        if (IsPlaceholder(aCreateValue[i].ToString()))
                         {
                             cU += aCreateField[i].ToString() + "=" + aCreateValue[i].ToString();
                         }
