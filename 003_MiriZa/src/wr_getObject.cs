@@ -37,10 +37,10 @@ namespace MiriZa
         {
             try
             {
-                MethodInfo m = _rType.GetMethod(cMethodName);
+                MethodInfo m = _rType.GetMethod(cMethodName, Type.EmptyTypes);
                 return m.Invoke(_obj, null);
             }
-            catch { return null; }
+            catch { throw; }
         }
 
         public object runMethod(string cMethodName, object[] aPara)
@@ -50,7 +50,7 @@ namespace MiriZa
                 MethodInfo m = _rType.GetMethod(cMethodName);
                 return m.Invoke(_obj, aPara);
             }
-            catch { return null; }
+            catch { throw; }
         }
 
         public object getField(string cFieldName)
@@ -70,7 +70,7 @@ namespace MiriZa
                 FieldInfo f = _rType.GetField(cFieldName);
                 f.SetValue(_obj, oValue);
             }
-            catch { }
+            catch { throw; }
         }
     }
 }
