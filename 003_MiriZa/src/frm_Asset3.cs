@@ -692,7 +692,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 < en; i2f1++)
+                                        for (int iYear = 0; iYear < en; iYear++)
                                         {
                                             if (run_w == 1)
                                             {
@@ -728,9 +728,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                         #endregion
@@ -752,7 +752,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -787,9 +787,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
@@ -809,7 +809,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -844,9 +844,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                         #endregion
@@ -865,7 +865,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 < en; i2f1++)
+                                        for (int iYear = 0; iYear < en; iYear++)
                                         {
                                             if (run_w == 1)
                                             {
@@ -901,9 +901,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                     }
@@ -922,7 +922,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -956,9 +956,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
@@ -978,7 +978,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -1011,9 +1011,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
@@ -2126,7 +2126,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 < en; i2f1++)
+                                        for (int iYear = 0; iYear < en; iYear++)
                                         {
                                             if (run_w == 1)
                                             {
@@ -2162,9 +2162,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                         #endregion
@@ -2191,7 +2191,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -2226,9 +2226,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
@@ -2251,7 +2251,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) - 9;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -2286,9 +2286,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                         #endregion
@@ -2311,7 +2311,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 < en; i2f1++)
+                                        for (int iYear = 0; iYear < en; iYear++)
                                         {
                                             if (run_w == 1)
                                             {
@@ -2347,9 +2347,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
                                     }
@@ -2371,7 +2371,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -2405,9 +2405,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
@@ -2430,7 +2430,7 @@ namespace MiriZa
                                         en = n1;
                                         n = double.Parse(date1[1]) + w_c;
 
-                                        for (int i2f1 = 0; i2f1 <= en; i2f1++)
+                                        for (int iYear = 0; iYear <= en; iYear++)
                                         {
                                             if (run_w == 0)
                                             {
@@ -2463,9 +2463,9 @@ namespace MiriZa
 
                                         if (aData.Count > 0)
                                         {
-                                            for (int i2f1 = 0; i2f1 < aData.Count; i2f1++)
+                                            for (int iYear = 0; iYear < aData.Count; iYear++)
                                             {
-                                                mm += double.Parse(aData[i2f1].ToString());
+                                                mm += double.Parse(aData[iYear].ToString());
                                             }
                                         }
 
