@@ -35,22 +35,14 @@ namespace MiriZa
 
         public object runMethod(string cMethodName)
         {
-            try
-            {
-                MethodInfo m = _rType.GetMethod(cMethodName, Type.EmptyTypes);
-                return m.Invoke(_obj, null);
-            }
-            catch { throw; }
+            MethodInfo m = _rType.GetMethod(cMethodName, Type.EmptyTypes);
+            return m.Invoke(_obj, null);
         }
 
         public object runMethod(string cMethodName, object[] aPara)
         {
-            try
-            {
-                MethodInfo m = _rType.GetMethod(cMethodName);
-                return m.Invoke(_obj, aPara);
-            }
-            catch { throw; }
+            MethodInfo m = _rType.GetMethod(cMethodName);
+            return m.Invoke(_obj, aPara);
         }
 
         public object getField(string cFieldName)
@@ -65,12 +57,8 @@ namespace MiriZa
 
         public void setField(string cFieldName, object oValue)
         {
-            try
-            {
-                FieldInfo f = _rType.GetField(cFieldName);
-                f.SetValue(_obj, oValue);
-            }
-            catch { throw; }
+            FieldInfo f = _rType.GetField(cFieldName);
+            f.SetValue(_obj, oValue);
         }
     }
 }
