@@ -476,30 +476,25 @@ namespace MiriZa
 					if(Convert.ToInt32(nCol[0].ToString())==4 || Convert.ToInt32(nCol[0].ToString())==5)//ราคาต่อหน่วย(4) จำนวนที่รับ(5)
 					{
 						double All = double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[6].Value.ToString().Trim());//ยอดทั้งหมด
-						try
+						double action = double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value.ToString().Trim())*double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value.ToString().Trim());
+						// Comparing at two decimals stops rounding noise below 0.01 from
+						// triggering a recalculation.
+						if(!All.ToString("0.00").Trim().Equals(action.ToString("0.00").Trim()))
 						{
-							double action = double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value.ToString().Trim())*double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value.ToString().Trim());
-							// Comparing at two decimals stops rounding noise below 0.01 from
-							// triggering a recalculation.
-							if(!All.ToString("0.00").Trim().Equals(action.ToString("0.00").Trim()))
+							// For example, with a total of 1,000.00 and a price edited to 25,
+							// the quantity becomes 1000 / 25 = 40.00. If the quantity is
+							// edited to 8 instead, the price becomes 125.00.
+							if(Convert.ToInt32(nCol[0].ToString())==4)//แก้จำนวนที่รับ ให้รับตามยอดใหม่
 							{
-								// For example, with a total of 1,000.00 and a price edited to 25,
-								// the quantity becomes 1000 / 25 = 40.00. If the quantity is
-								// edited to 8 instead, the price becomes 125.00.
-								if(Convert.ToInt32(nCol[0].ToString())==4)//แก้จำนวนที่รับ ให้รับตามยอดใหม่
-								{
-									action = All / double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value.ToString().Trim());
-									this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value = action.ToString("0.00");
-								}//end if
-								else//แก้ราคาต่อหน่วย ให้ราคาต่อหน่วย ตามยอดใหม่
-								{
-									action = All / double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value.ToString().Trim());
-									this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value = action.ToString("0.00");
-								}//endall else
+								action = All / double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value.ToString().Trim());
+								this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value = action.ToString("0.00");
 							}//end if
-						}//end try
-						catch
-						{ throw; }
+							else//แก้ราคาต่อหน่วย ให้ราคาต่อหน่วย ตามยอดใหม่
+							{
+								action = All / double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value.ToString().Trim());
+								this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value = action.ToString("0.00");
+							}//endall else
+						}//end if
 					}//end if
 					else if(Convert.ToInt32(nCol[0].ToString())==7)//ประเภทวัสดุ
 					{
