@@ -149,6 +149,20 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void A_run_whose_rows_the_database_refuses_is_not_reported_as_complete()
+        {
+            Arrange();
+            Db.Exec("alter table mis.AssetCal1 add constraint refuse_run check (Cal_Date <> '2535-09-30') not valid");
+            try
+            {
+                var seen = Compute("01/10/2534", "30/09/2535");
+                Assert.Contains(seen, s => s.Contains("ไม่สามารถบันทึกได้ครับ"));
+                Assert.DoesNotContain(seen, s => s.Contains("คำนวณค่าเสื่อมราคาเสร็จสมบูรณ์"));
+            }
+            finally { Db.Exec("alter table mis.AssetCal1 drop constraint refuse_run"); }
+        }
+
+        [Fact]
         public void J23_annual_report_lists_each_asset_of_the_period()
         {
             Delete("p_report1_p.xlsx");

@@ -1227,6 +1227,7 @@ namespace MiriZa
 					double Tot_Cur = 0.00;
 					double Tot_Tot = 0.00;
 					double Tot_Bal = 0.00;
+					bool bSaved = true;             // false once a batch is refused and dumped to its side file
 
 					string myRegist_Date = "";      // 2561-08-25
 					int myMax_Age = 0;              //  อายุใช้งาน (เดือน)
@@ -1352,6 +1353,7 @@ namespace MiriZa
 									if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 
 									} else {
+										bSaved = false;
 										objFileUp = new StreamWriter("UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
 										ArrayList dAtav = fn1.getStatement();
 										if (dAtav.Count > 0) {
@@ -1369,6 +1371,7 @@ namespace MiriZa
 							if (AA2 > 0) {
 								if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 								} else {
+									bSaved = false;
 									objFileUp = new StreamWriter("UpAsset2.txt", true, Encoding.GetEncoding("Windows-874"));
 									ArrayList dAtav = fn1.getStatement();
 									if (dAtav.Count > 0) {
@@ -1411,6 +1414,7 @@ namespace MiriZa
 									if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 
 									} else {
+										bSaved = false;
 										objFileCal = new StreamWriter("UpAssetCal2.txt", true, Encoding.GetEncoding("Windows-874"));
 										ArrayList dAtav = fn1.getStatement();
 										if (dAtav.Count > 0) {
@@ -1428,6 +1432,7 @@ namespace MiriZa
 							if (AA2 > 0) {
 								if (DB1.SQLExecuteRun(fn1.Serialization()) > 0) {
 								} else {
+									bSaved = false;
 									objFileCal = new StreamWriter("UpAssetCal2.txt", true, Encoding.GetEncoding("Windows-874"));
 									ArrayList dAtav = fn1.getStatement();
 									if (dAtav.Count > 0) {
@@ -1454,7 +1459,10 @@ namespace MiriZa
 					f3.SetValue(100);
 					f3.Close();
 					f3.Dispose();
-					MessageBox.Show("คำนวณค่าเสื่อมราคาเสร็จสมบูรณ์", "แจ้งเพื่อทราบ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					if (bSaved)
+						MessageBox.Show("คำนวณค่าเสื่อมราคาเสร็จสมบูรณ์", "แจ้งเพื่อทราบ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					else
+						MessageBox.Show("ไม่สามารถบันทึกได้ครับ", "ผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				} else {
 					f3.SetValue(100);
 					f3.Close();
