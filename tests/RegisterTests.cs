@@ -185,9 +185,10 @@ namespace MiriZa.Tests
             Ui.Get<TextBox>(f, "txt_location_name").Text = "ห้อง 9";
             Ui.Get<ComboBox>(f, "cbb_used_status").SelectedIndex = 2;
             Ui.Get<TextBox>(f, "txt_Remark").Text = "ย้ายห้อง";
+            Ui.Get<TextBox>(f, "txt_refer_date").Text = "10/01/2569";
             var seen = Run(() => Ui.Click(f, "btn_save_Click"), Yes);
             Assert.Contains(seen, s => s.Contains("แก้ไขรายการเรียบร้อยแล้วครับ"));
-            Assert.Equal("ห้อง 9|3|2570-01-05", Db.Scalar("select Location_Name||'|'||Used_Status||'|'||Guarantee_End_Date from mis.Asset1 where Asset_Id='" + id + "'"));
+            Assert.Equal("ห้อง 9|3|2570-01-05|2569-01-10", Db.Scalar("select Location_Name||'|'||Used_Status||'|'||Guarantee_End_Date||'|'||Refer_Date from mis.Asset1 where Asset_Id='" + id + "'"));
             Assert.Equal("ย้ายห้อง", Db.Scalar("select Asset_Remark from mis.Asset1_AddDetail where Asset_Id='" + id + "'"));
             f.Dispose();
         }
@@ -228,6 +229,26 @@ namespace MiriZa.Tests
 
         [Fact]
         public void J43_durable_material_types_are_added_edited_and_deleted() { TypeList(new Form_AssetTypeL_List(), "7120-RG7-0001", "txt_No2"); }
+
+        [Fact]
+        public void Deleting_one_class_row_keeps_the_type_name_that_another_class_uses()
+        {
+            const string id = "7130-RG8-0001";
+            foreach (Form list in new Form[] { new Form_AssetType_List(), new Form_AssetTypeL_List() })
+            {
+                Db.Exec("delete from mis.AssetType where ASType_Id='" + id + "'; delete from mis.AssetRunNo where ASType_Id='" + id + "';"
+                    + " insert into mis.AssetType values ('" + id + "','ตู้ RG8'); insert into mis.AssetRunNo values ('2567','01.00','" + id + "',1,1,0,0),('2567','04.00','" + id + "',1,1,0,0)");
+                list.Show();
+                Ui.Get<TextBox>(list, "txt_Serach").Text = id;
+                Ui.Click(list, "btn_Serach_Click");
+                DataGridView g = Ui.Get<DataGridView>(list, "dataGridView1");
+                g.ClearSelection();
+                g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString().StartsWith("01.00")).Selected = true;
+                Assert.Contains(Run(() => Ui.Click(list, "btn_Delete_Click"), Yes), s => s.Contains("ทำการลบข้อมูลเรียบร้อยแล้ว"));
+                Assert.Equal("ตู้ RG8|04.00", Db.Scalar("select ASType_Name||'|'||ASClass_Id from mis.AssetType t join mis.AssetRunNo r using (ASType_Id) where ASType_Id='" + id + "'"));
+                list.Dispose();
+            }
+        }
 
         [Fact]
         public void J44_material_types_are_added_edited_and_deleted()

@@ -114,7 +114,7 @@ namespace MiriZa
                 {
                     DB_MIS1 db = new DB_MIS1();
                     wr_GenSQLStatement GEN = new wr_GenSQLStatement();
-                    GEN.createDelete("mis.AssetType", "ASType_Id=@01 ");
+                    GEN.createDelete("mis.AssetType", "ASType_Id=@01 and not exists (select * from mis.AssetRunNo r where r.ASType_Id=@01 and not (r.BYear=@02 and r.ASClass_Id=@03))");
                     GEN.createDelete("mis.AssetRunNo", "BYear=@02 and ASClass_Id =@03 and ASType_Id=@01 ");
                     GEN.AddParameter(this.CellId(2, Index));
                     GEN.AddParameter(this.dataGridView1[0, Index].Value.ToString().Trim());

@@ -126,9 +126,10 @@ namespace MiriZa
                 {
                     string classId = this.dataGridView1[1, Index].Value.ToString().Substring(0, this.dataGridView1[1, Index].Value.ToString().IndexOf(',')).Trim().Replace("'", "''");
                     string typeId = this.dataGridView1[2, Index].Value.ToString().Substring(0, this.dataGridView1[2, Index].Value.ToString().IndexOf(',')).Trim().Replace("'", "''");
-                    // The type row goes by its type id alone, so every class sharing that type id
-                    // loses it, while the run-number row below is limited to one class.
-                    GEN.createDelete("mis.AssetType", "ASType_Id='" + typeId + "' ");
+                    // The type row goes only when no other run-number row still uses its type id.
+                    GEN.createDelete("mis.AssetType", "ASType_Id='" + typeId + "' and not exists (select * from mis.AssetRunNo r where r.ASType_Id=@01 and not (r.BYear='2567' and r.ASClass_Id=@02))");
+                    GEN.AddParameter(typeId.Replace("''", "'"));
+                    GEN.AddParameter(classId.Replace("''", "'"));
                     // The run-number row is matched on the fixed year '2567' that Form_AssetTypeL
                     // writes, as well as class and type.
                     GEN.createDelete("mis.AssetRunNo", "BYear='2567' and ASClass_Id ='" + classId + "' and ASType_Id='" + typeId + "' ");
