@@ -198,6 +198,27 @@ namespace MiriZa.Tests
         }
 
         [Fact]
+        public void J32_a_received_line_edited_to_a_new_quantity_is_saved_with_its_new_total()
+        {
+            Stock("CT690008", 1, "แฟ้ม (CT)", 10, 0, 15, Today());
+            frm_meterial_item2 list = new frm_meterial_item2();
+            list.Show();
+            Ui.Get<ListView>(list, "listView1").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "CT690008").Checked = true;
+            var seen = Run(() => Ui.Click(list, "btn_edit_Click"), d =>
+            {
+                if (d is frm_meterial_in) Later(d, () =>
+                {
+                    Edit(d, 5, 0, "12");
+                    Ui.Click(d, "bt_Save_Click");
+                });
+                else d.Close();
+            });
+            Assert.Contains(seen, s => s.Contains("บันทึกข้อมูลเรียบร้อยแล้ว"));
+            Assert.Equal("12|15|180", Db.Scalar("select Num||'|'||Price||'|'||Total from mis.Meterial_In where CutPaid_No='CT690008'"));
+            list.Close();
+        }
+
+        [Fact]
         public void J33_issues_part_of_a_line_twice_numbers_the_slips_and_cancelling_gives_back()
         {
             Stock("CT690002", 1, "แฟ้ม (CT)", 20, 0, 15, Today());

@@ -544,6 +544,8 @@ namespace MiriZa
 				{
 					if(Convert.ToInt32(nCol[0].ToString())==4 || Convert.ToInt32(nCol[0].ToString())==5)//ราคาต่อหน่วย(4) จำนวนที่รับ(5)
 					{
+						// The total (6) is read-only here and follows price × quantity.
+						this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[6].Value = (double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[4].Value.ToString().Trim())*double.Parse(this.dataGridView1.Rows[Convert.ToInt32(nRow[0].ToString())].Cells[5].Value.ToString().Trim())).ToString("#,##0.00");
 					}//end if
 					else if(Convert.ToInt32(nCol[0].ToString())==7)//ประเภทวัสดุ
 					{
@@ -940,6 +942,7 @@ namespace MiriZa
 								SQL.AddField("Item",dataGridView1.Rows[i].Cells[3].Value.ToString());
 								SQL.AddField("Price",double.Parse(dataGridView1.Rows[i].Cells[4].Value.ToString()));
 								SQL.AddField("Num",double.Parse(dataGridView1.Rows[i].Cells[5].Value.ToString()));
+								SQL.AddField("Total",double.Parse(dataGridView1.Rows[i].Cells[6].Value.ToString()));
 								SQL.AddField("PGType_Id",dataGridView1.Rows[i].Cells[7].Value.ToString().Substring(0,6));
 								SQL.AddField("Edit_User",LogonDatas.cUserId);
 								SQL.AddField("Chk"," ");
