@@ -433,6 +433,7 @@ namespace MiriZa
                 con_db con1 = new con_db();
                 string[] cDate1 = txt_regist_date.Text.Trim().Split('/');
                 string[] cDate2 = txt_guarantee_end_date.Text.Trim().Split('/');
+                string[] cDate3 = txt_refer_date.Text.Trim().Split('/');
                 string cmdStr = "update mis.Asset1 set Asset_Name='" + SqlText(txt_asset_name.Text.Trim()) + "',";
                 cmdStr = cmdStr + "Asset_Detail='" + SqlText(txt_asset_detail.Text.Trim()) + "',";
                 cmdStr = cmdStr + "Asset_Price='" + SqlText(txt_price.Text) + "',";
@@ -458,6 +459,9 @@ namespace MiriZa
                 // "7/3/2015" is stored as "2015-03-07".
                 cmdStr = cmdStr + "Guarantee_End_Date='" + SqlText(cDate2[2]) + "-" + SqlText(cDate2[1].PadLeft(2,'0')) + "-" + SqlText(cDate2[0].PadLeft(2,'0')) + "',";
                 cmdStr = cmdStr + "Guarantee_Detail='" + SqlText(txt_guarantee_detail.Text.Trim()) + "',";
+                // The refer date is stored the same way; a box left empty keeps the stored date.
+                if (cDate3.Length >= 3)
+                    cmdStr = cmdStr + "Refer_Date='" + SqlText(cDate3[2]) + "-" + SqlText(cDate3[1].PadLeft(2,'0')) + "-" + SqlText(cDate3[0].PadLeft(2,'0')) + "',";
                 cmdStr = cmdStr + "Old_Id='" + SqlText(txt_old_id.Text) + "',";
                 cmdStr = cmdStr + "Used_Status='" + SqlText(cbb_used_status.Text.Substring(0,1)) + "', ";
                 cmdStr = cmdStr + "Asset_inType='" + SqlText(cbb_Asset_inType.Text.Substring(0,1)) + "' ";
