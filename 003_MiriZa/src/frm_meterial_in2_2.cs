@@ -332,6 +332,9 @@ namespace MiriZa
             {
                 if (dataGridView1.SelectedCells[0].ColumnIndex.ToString() == "7" && Set == 1)
                 {
+                    aData.Clear();
+                    nRow.Clear();
+                    nCol.Clear();
                     nCol.Add(e.ColumnIndex);
                     nRow.Add(e.RowIndex);
                     aData.Add(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
@@ -616,7 +619,10 @@ namespace MiriZa
                                 }
                             }
                             string[] bb;
-                            for (int ii = 0; ii < dataGridView1.Rows.Count; ii++)
+                            // Loaded rows (edit mode) are stored already: only their queued type
+                            // changes are written.
+                            if (Set == 1) gg.aStmt.AddRange(aSql);
+                            for (int ii = 0; Set == 0 && ii < dataGridView1.Rows.Count; ii++)
                             {
                                 try
                                 {
@@ -642,7 +648,7 @@ namespace MiriZa
                                     + SqlText(bb[0].ToString().Trim()) + "','" + SqlText(dataGridView1.Rows[ii].Cells[9].Value.ToString().Substring(0, 5)) + "','" + SqlText(dataGridView1.Rows[ii].Cells[10].Value.ToString().Substring(0, 12)) + "','" + SqlText(dataGridView1.Rows[ii].Cells[11].Value.ToString().Substring(dataGridView1.Rows[ii].Cells[11].Value.ToString().Length - 3)) + "',0,'" + SqlText(dataGridView1.Rows[ii].Cells[7].Value.ToString().Substring(0, 6)) + "','" + SqlText(LogonDatas.cUserId) + "',' ',' ')");
                                 ItemCount += 1;
                             }
-                            // All inserts go to the database in one batch, and the save counts as
+                            // All statements go to the database in one batch, and the save counts as
                             // done only when it reports more than zero affected rows.
                             if (c.SQLExecuteRun(gg.Serialization()) > 0)
                             {
