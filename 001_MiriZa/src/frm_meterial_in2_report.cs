@@ -247,7 +247,15 @@ namespace MiriZa
                     Naga_OfficeLib1.msOffice.msExcel _excel = new Naga_OfficeLib1.msOffice.msExcel();
                     // The report is written to a copy, overwritten each time, so the template file
                     // itself is not edited.
-                    System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                    try
+                    {
+                        System.IO.File.Copy(new ProjectPublicDatas().getPathReport() + "MO_Meterial5.xls", new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", true);
+                    }
+                    catch (System.IO.IOException)
+                    {
+                        MessageBox.Show("ไม่สามารถสร้างไฟล์รายงานได้ กรุณาปิดไฟล์รายงานเดิมก่อน");
+                        return;
+                    }
                     _excel.Open(new ProjectPublicDatas().getPathReport() + "MO_Meterial_p.xls", "Sheet1", false);
                     // Beyond 20 result rows, the extra rows are inserted at row 11 across columns
                     // A-S. For example, 25 rows insert 5.

@@ -202,7 +202,15 @@ namespace MiriZa
                 {
                     // Reports are written to a copy of the template, overwritten each run, so the
                     // template itself is never changed.
-                    File.Copy(@"C:\LANDANEX\AReports\MO_Meterial.xls", @"C:\LANDANEX\AReports\MO_Meterial_p.xls", true);
+                    try
+                    {
+                        File.Copy(@"C:\LANDANEX\AReports\MO_Meterial.xls", @"C:\LANDANEX\AReports\MO_Meterial_p.xls", true);
+                    }
+                    catch (IOException)
+                    {
+                        MessageBox.Show("ไม่สามารถสร้างไฟล์รายงานได้ กรุณาปิดไฟล์รายงานเดิมก่อน");
+                        return;
+                    }
                     oExcel.Open(@"C:\LANDANEX\AReports\MO_Meterial_p.xls", "Sheet1", false);
                     // The template has room for 17 data rows. Larger results insert the extra rows
                     // at row 11, so the rows after the block move down. For example, 25 rows
@@ -224,7 +232,15 @@ namespace MiriZa
                 }
                 else
                 {
-                    File.Copy(@"C:\LANDANEX\AReports\MO_Meterial2.xls", @"C:\LANDANEX\AReports\MO_Meterial2_p.xls", true);
+                    try
+                    {
+                        File.Copy(@"C:\LANDANEX\AReports\MO_Meterial2.xls", @"C:\LANDANEX\AReports\MO_Meterial2_p.xls", true);
+                    }
+                    catch (IOException)
+                    {
+                        MessageBox.Show("ไม่สามารถสร้างไฟล์รายงานได้ กรุณาปิดไฟล์รายงานเดิมก่อน");
+                        return;
+                    }
                     oExcel.Open(@"C:\LANDANEX\AReports\MO_Meterial2_p.xls", "Sheet1", false);
                     if (ds.Tables[0].Rows.Count > 17)
                     {
