@@ -238,7 +238,7 @@ namespace MiriZa
                                 else 
                                 {
                                     c = 0;
-                                    c2 = c4[1].Substring(0, c4[1].IndexOf(',')).Trim().Length;
+                                    c2 = c4[0].Substring(0, c4[0].IndexOf(',')).Trim().Length;
                                     n = i;
                                 }
                             }
