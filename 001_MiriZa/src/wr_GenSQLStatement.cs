@@ -257,8 +257,10 @@ namespace MiriZa
                     {
                         for (int j = 0; j < aPara.Count; j++)
                         {
+                            // Each value goes in as a literal: text quoted, numbers invariant.
                             cStmt = cStmt.Replace("@" + (j + 1).ToString().Trim()
-                                .PadLeft(2, '0'), aPara[j].ToString());
+                                .PadLeft(2, '0'), aPara[j] is string ? "'" + aPara[j].ToString().Replace("'", "''") + "'"
+                                : Convert.ToString(aPara[j], CultureInfo.InvariantCulture));
                         }
                     }
                     catch

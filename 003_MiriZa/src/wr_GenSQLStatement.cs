@@ -263,7 +263,8 @@ namespace MiriZa
                     {
                         for (int ia=0; ia<aPara.Count;ia++)
                         {
-                            cStmt = cStmt.Replace("@"+(ia+1).ToString().Trim().PadLeft(2,'0'), aPara[ia].ToString());
+                            // Each value goes in as a literal: text quoted, numbers invariant.
+                            cStmt = cStmt.Replace("@"+(ia+1).ToString().Trim().PadLeft(2,'0'), aPara[ia] is string ? "'" + aPara[ia].ToString().Replace("'", "''") + "'" : Convert.ToString(aPara[ia], CultureInfo.InvariantCulture));
                         }
                     }
                     catch { }
